@@ -75,14 +75,14 @@ namespace WhiteboardXE
                             }
                             Fill(e);
                         }
-                        ((Panel)sender).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                        using (Graphics board = ((Panel)sender).CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
                     }
                 }
                 catch
                 {
                     WorkingImage.Dispose();
                     WorkingImage = new Bitmap(BackupImage);
-                    ((Panel)sender).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                    using (Graphics board = ((Panel)sender).CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
                 }
             }
             else 
@@ -217,22 +217,6 @@ namespace WhiteboardXE
             }
         }
 
-        enum GridTypes
-        {
-            PixelGrid10,
-            PixelGrid20,
-            PixelGrid50,
-            InvertedPixelGrid10,
-            InvertedPixelGrid20,
-            HorizontalLines10,
-            HorizontalLines20,
-            InvertedHorizontalLines10,
-            InvertedHorizontalLines20,
-            VerticalLines10,
-            VerticalLines20,
-            InvertedVerticalLines10,
-            InvertedVerticalLines20,
-        }
         /// <summary>
         /// Clears the board and tiles the chosen grid image over the whole board.
         /// </summary>
@@ -333,14 +317,14 @@ namespace WhiteboardXE
                     }
                 }
                 gridLineImage.Dispose();
-                ((Panel)WhiteBoardTabControl.Controls[0]).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                using (Graphics board = GetCurrentSelectedBoard().CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
             }
             catch
             {
                 // If anything fails, the board is restored from BackupImage.
                 WorkingImage.Dispose();
                 WorkingImage = new Bitmap(BackupImage);
-                ((Panel)WhiteBoardTabControl.Controls[0]).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                using (Graphics board = GetCurrentSelectedBoard().CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
             }
         }
 
@@ -404,7 +388,7 @@ namespace WhiteboardXE
         {
             if (e.Control && e.Shift)
             {
-                switch ((Keys)e.KeyValue)
+                switch (e.KeyCode)
                 {
                     // Ctrl+Shift+P, Q and R are left unhandled here, so they keep their default
                     // behaviour in the note box.
@@ -436,7 +420,7 @@ namespace WhiteboardXE
             }
             else if (e.Control)
             {
-                switch ((Keys)e.KeyValue)
+                switch (e.KeyCode)
                 {
                     case Keys.A:
                         e.Handled = true;
@@ -503,7 +487,7 @@ namespace WhiteboardXE
             }
             else
             {
-                switch ((Keys)e.KeyValue)
+                switch (e.KeyCode)
                 {
                     case Keys.F10:
                         ToggleProjectTime(true);
@@ -539,7 +523,7 @@ namespace WhiteboardXE
                 // block below.
                 if (e.Control && e.Alt)
                 {
-                    switch ((Keys)e.KeyValue)
+                    switch (e.KeyCode)
                     {
                         case Keys.E:
                             e.Handled = true;
@@ -554,7 +538,7 @@ namespace WhiteboardXE
 
                 if (e.Control && e.Shift)
                 {
-                    switch ((Keys)e.KeyValue)
+                    switch (e.KeyCode)
                     {
                         case Keys.S:
                             e.Handled = true;
@@ -596,7 +580,7 @@ namespace WhiteboardXE
                 }
                 else if (e.Control)
                 {
-                    switch ((Keys)e.KeyValue)
+                    switch (e.KeyCode)
                     {
                         case Keys.A:
                             e.Handled = true;
@@ -698,7 +682,7 @@ namespace WhiteboardXE
                 }
                 else
                 {
-                    switch ((Keys)e.KeyValue)
+                    switch (e.KeyCode)
                     {
                         case Keys.F1:
                             ChangePen(PenTypes.XE1);
@@ -792,7 +776,7 @@ namespace WhiteboardXE
             {
                 if (e.Control)
                 {
-                    switch ((Keys)e.KeyValue)
+                    switch (e.KeyCode)
                     {
                         case Keys.S:
                             e.Handled = true;

@@ -532,8 +532,8 @@ namespace WhiteboardXE
                     // Any failure falls back to the default size and location before the user is
                     // told.
                     this.ResetSizeAndLocation();
-                    this.customMessageBox = new CustomMessageBox("Desktop Whiteboard was unable to use the saved window state (full screen).\nResetting to default window state.", "Attention", false);
-                    this.customMessageBox.ShowDialog();
+                    customMessageBox = new CustomMessageBox("Desktop Whiteboard was unable to use the saved window state (full screen).\nResetting to default window state.", "Attention", false);
+                    customMessageBox.ShowDialog();
                 }                
             }
             else
@@ -554,8 +554,8 @@ namespace WhiteboardXE
                 catch
                 {
                     this.ResetSizeAndLocation();
-                    this.customMessageBox = new CustomMessageBox("Desktop Whiteboard was unable to use the saved window state (custom window state).\nResetting to default window state.", "Attention", false);
-                    this.customMessageBox.ShowDialog();
+                    customMessageBox = new CustomMessageBox("Desktop Whiteboard was unable to use the saved window state (custom window state).\nResetting to default window state.", "Attention", false);
+                    customMessageBox.ShowDialog();
                 }
             }
             return;
@@ -636,8 +636,8 @@ namespace WhiteboardXE
             }
             catch (Exception ex)
             {
-                this.customMessageBox = new CustomMessageBox("A runtime error was caught!" + Environment.NewLine + ex.Message, "Attention", false);
-                this.customMessageBox.ShowDialog();
+                customMessageBox = new CustomMessageBox("A runtime error was caught!" + Environment.NewLine + ex.Message, "Attention", false);
+                customMessageBox.ShowDialog();
             }
             finally
             {
@@ -698,7 +698,7 @@ namespace WhiteboardXE
             {
                 // Each bitmap is cleared to the background colour, so every board starts in that
                 // colour.
-                Graphics.FromImage(img).Clear(this.BackgroundColorValue);
+                Graphics.FromImage(img).Clear(BackgroundColorValue);
             }
         }
 
@@ -740,8 +740,8 @@ namespace WhiteboardXE
             this.ReleaseSelection();
             if (BoardOrProjectLocked(true, true) == false)
             {
-                this.customMessageBox = new CustomMessageBox("Clear current board? (notes will be preserved)", "Attention", true);
-                DialogResult result = this.customMessageBox.ShowDialog();
+                customMessageBox = new CustomMessageBox("Clear current board? (notes will be preserved)", "Attention", true);
+                DialogResult result = customMessageBox.ShowDialog();
 
                 // It has been approved
                 if (result == System.Windows.Forms.DialogResult.OK)
@@ -802,7 +802,7 @@ namespace WhiteboardXE
                         {
                             // The eraser paints the background colour with the same alpha and size
                             // rules as a pen.
-                            aPen = new Pen(Color.FromArgb(this.AlphaValue, this.BackgroundColorValue), this.SelectedColor.PenSize);
+                            aPen = new Pen(Color.FromArgb(this.AlphaValue, BackgroundColorValue), this.SelectedColor.PenSize);
                         }
                         else
                         {
@@ -829,7 +829,7 @@ namespace WhiteboardXE
                     // stroke therefore starts at the point where the button was pressed, not at
                     // the end of the last stroke.
                     PointLinePrevious = PointLineEnd;
-                    ((Panel)sender).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                    using (Graphics board = ((Panel)sender).CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
                 }
                 catch
                 {
@@ -838,7 +838,7 @@ namespace WhiteboardXE
                     // WorkingImage is rebuilt as a copy of BackupImage, so the board returns to
                     // the last backed-up state.
                     WorkingImage = new Bitmap(BackupImage);
-                    ((Panel)sender).CreateGraphics().DrawImageUnscaled(WorkingImage, new Point(0, 0));
+                    using (Graphics board = ((Panel)sender).CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
                 }
             }
         }        

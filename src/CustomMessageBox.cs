@@ -25,11 +25,13 @@ namespace WhiteboardXE
             Button ok = new Button();
             ok.Text = "OK";
             ok.DialogResult = DialogResult.OK;
+            ok.TabIndex = 0;
             if (showCancel)
             {
                 Button cancel = new Button();
                 cancel.Text = "Cancel";
                 cancel.DialogResult = DialogResult.Cancel;
+                cancel.TabIndex = 1;
                 buttons.Controls.Add(cancel);
                 this.CancelButton = cancel;
             }

@@ -246,6 +246,12 @@ namespace WhiteboardXE
             }
             UndoList.Clear();
             RedoList.Clear();
+            TabIndexHistory.Clear();
+            WhiteBoardTabControl.SelectedIndex = Settings.SelectedTab;
+            if (TabIndexHistory.Count == 0)
+            {
+                TabIndexHistory.Add((byte)WhiteBoardTabControl.SelectedIndex);
+            }
             SessionUnsaved = false;
             UpdateSettingsTab();
             SetFormCaption();
@@ -334,7 +340,6 @@ namespace WhiteboardXE
             SavedWindowHeight = s.WindowHeight;
             cbFullscreen.Checked = s.FullScreen;
             ToggleFullScreen();
-            WhiteBoardTabControl.SelectedIndex = s.SelectedTab;
         }
 
         /// <summary>
@@ -433,7 +438,7 @@ namespace WhiteboardXE
 
         /// <summary>
         /// With unsaved work, saves when AutoSave is set and otherwise asks; false when the user
-        /// cancels.
+        /// cancels, and then nothing may change.
         /// </summary>
         private bool SaveUnsavedWork()
         {
@@ -441,7 +446,7 @@ namespace WhiteboardXE
             {
                 if (!cbAutoSave.Checked)
                 {
-                    customMessageBox = new CustomMessageBox("Save the changes to " + ProjectName + "?", "Attention", true);
+                    customMessageBox = new CustomMessageBox("Save the changes to " + ProjectName + "? (Cancel goes back)", "Attention", true);
                     if (customMessageBox.ShowDialog() != DialogResult.OK)
                     {
                         return false;
@@ -454,8 +459,7 @@ namespace WhiteboardXE
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancel closes without saving.
-            SaveUnsavedWork();
+            e.Cancel = !SaveUnsavedWork();
         }
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)

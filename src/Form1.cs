@@ -713,7 +713,7 @@ namespace WhiteboardXE
                 // Every tab change is recorded. Indices are stored as bytes, so the tab count must
                 // stay below 256.
                 this.TabIndexHistory.Add((byte)WhiteBoardTabControl.SelectedIndex);
-                if (TabIndexHistory.Count > 2)
+                if (TabIndexHistory.Count > 1)
                 {
                     // Set the previous tab's image
                     SaveSingleImage(TabIndexHistory[TabIndexHistory.Count - 2]);

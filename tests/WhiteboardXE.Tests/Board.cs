@@ -124,14 +124,15 @@ namespace WhiteboardXE.Tests
                         answered.Add(dialog);
                         foreach (Control control in Controls(dialog))
                         {
-                            if (text != null && control is TextBox)
+                            if (text != null && (control is TextBox || (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)))
                             {
                                 control.Text = text;
                             }
                         }
                         foreach (Control control in Controls(dialog))
                         {
-                            if (control is Button && ((Button)control).DialogResult == result)
+                            // The file dialogs' Open and Save buttons give their result themselves.
+                            if (control is Button && (((Button)control).DialogResult == result || (result == DialogResult.OK && (control.Text == "Open" || control.Text == "Save"))))
                             {
                                 ((Button)control).PerformClick();
                                 return;

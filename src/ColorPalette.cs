@@ -15,17 +15,29 @@ namespace WhiteboardXE
         public decimal MenuOpacity { get; set; }
 
         /// <summary>
+        /// The seven pen colours of the default palettes; the slots take them in turn.
+        /// </summary>
+        private static readonly Color[][] DefaultColors =
+        {
+            new Color[] { Color.Black, Color.Red, Color.Blue, Color.Green, Color.Orange, Color.Purple, Color.Gray },
+            new Color[] { Color.Black, Color.DimGray, Color.Gray, Color.DarkGray, Color.Silver, Color.LightGray, Color.Gainsboro },
+            new Color[] { Color.White, Color.Yellow, Color.Cyan, Color.Lime, Color.Orange, Color.Magenta, Color.LightGray },
+            new Color[] { Color.Navy, Color.Maroon, Color.DarkGreen, Color.Teal, Color.Olive, Color.Indigo, Color.SaddleBrown }
+        };
+
+        /// <summary>
         /// The default palette for the given slot.
         /// </summary>
         public ColorPalette(byte number)
         {
             XEColor = new List<XEPenColor>();
-            Color[] colors = { Color.Black, Color.Red, Color.Blue, Color.Green, Color.Orange, Color.Purple, Color.Gray, Color.White, Color.Black };
-            for (int i = 0; i < colors.Length; i++)
+            Color[] colors = DefaultColors[number % DefaultColors.Length];
+            for (int i = 0; i < 7; i++)
             {
-                // Pens are 3 pixels wide, the eraser 30 and the selector 1.
-                XEColor.Add(new XEPenColor(colors[i], i < 7 ? 3 : (i == 7 ? 30 : 1), i));
+                XEColor.Add(new XEPenColor(colors[i], 3, i));
             }
+            XEColor.Add(new XEPenColor(Color.White, 30, 7));
+            XEColor.Add(new XEPenColor(Color.Black, 1, 8));
             PaletteName = "Palette " + (number + 1);
             PaletteNumber = number;
             MenuOpacity = 100;

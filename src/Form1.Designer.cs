@@ -1061,14 +1061,14 @@ namespace WhiteboardXE
             // 
             // label1
             // 
-            this.label1.Location = new Point(12, 15);
+            this.label1.Location = new Point(50, 15);
             this.label1.Name = "label1";
             this.label1.Size = new Size(60, 18);
             this.label1.Text = "Palette";
             // 
             // btnPreviousPalette
             // 
-            this.btnPreviousPalette.Location = new Point(72, 12);
+            this.btnPreviousPalette.Location = new Point(110, 12);
             this.btnPreviousPalette.Name = "btnPreviousPalette";
             this.btnPreviousPalette.Size = new Size(23, 23);
             this.btnPreviousPalette.Cursor = Cursors.Hand;
@@ -1080,14 +1080,14 @@ namespace WhiteboardXE
             // 
             // lbCurrentPalette
             // 
-            this.lbCurrentPalette.Location = new Point(100, 15);
+            this.lbCurrentPalette.Location = new Point(138, 15);
             this.lbCurrentPalette.Name = "lbCurrentPalette";
             this.lbCurrentPalette.Size = new Size(30, 18);
             this.lbCurrentPalette.Text = "1";
             // 
             // btnNextPalette
             // 
-            this.btnNextPalette.Location = new Point(132, 12);
+            this.btnNextPalette.Location = new Point(170, 12);
             this.btnNextPalette.Name = "btnNextPalette";
             this.btnNextPalette.Size = new Size(23, 23);
             this.btnNextPalette.Cursor = Cursors.Hand;
@@ -1099,14 +1099,14 @@ namespace WhiteboardXE
             // 
             // tbPaletteName
             // 
-            this.tbPaletteName.Location = new Point(162, 12);
+            this.tbPaletteName.Location = new Point(200, 12);
             this.tbPaletteName.Name = "tbPaletteName";
-            this.tbPaletteName.Size = new Size(150, 22);
+            this.tbPaletteName.Size = new Size(120, 22);
             this.tbPaletteName.TextChanged += new EventHandler(this.PaletteValue_Changed);
             // 
             // btnPenSelector1
             // 
-            this.btnPenSelector1.Location = new Point(12, 44);
+            this.btnPenSelector1.Location = new Point(50, 44);
             this.btnPenSelector1.Name = "btnPenSelector1";
             this.btnPenSelector1.Size = new Size(23, 23);
             this.btnPenSelector1.Cursor = Cursors.Hand;
@@ -1118,7 +1118,7 @@ namespace WhiteboardXE
             // 
             // pnlColor1
             // 
-            this.pnlColor1.Location = new Point(42, 44);
+            this.pnlColor1.Location = new Point(80, 44);
             this.pnlColor1.Name = "pnlColor1";
             this.pnlColor1.Size = new Size(60, 23);
             this.pnlColor1.BorderStyle = BorderStyle.FixedSingle;
@@ -1127,7 +1127,7 @@ namespace WhiteboardXE
             // 
             // penSize1
             // 
-            this.penSize1.Location = new Point(112, 44);
+            this.penSize1.Location = new Point(150, 44);
             this.penSize1.Name = "penSize1";
             this.penSize1.Size = new Size(60, 22);
             this.penSize1.Tag = "0";
@@ -1138,7 +1138,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector2
             // 
-            this.btnPenSelector2.Location = new Point(12, 72);
+            this.btnPenSelector2.Location = new Point(50, 72);
             this.btnPenSelector2.Name = "btnPenSelector2";
             this.btnPenSelector2.Size = new Size(23, 23);
             this.btnPenSelector2.Cursor = Cursors.Hand;
@@ -1150,7 +1150,7 @@ namespace WhiteboardXE
             // 
             // pnlColor2
             // 
-            this.pnlColor2.Location = new Point(42, 72);
+            this.pnlColor2.Location = new Point(80, 72);
             this.pnlColor2.Name = "pnlColor2";
             this.pnlColor2.Size = new Size(60, 23);
             this.pnlColor2.BorderStyle = BorderStyle.FixedSingle;
@@ -1159,7 +1159,7 @@ namespace WhiteboardXE
             // 
             // penSize2
             // 
-            this.penSize2.Location = new Point(112, 72);
+            this.penSize2.Location = new Point(150, 72);
             this.penSize2.Name = "penSize2";
             this.penSize2.Size = new Size(60, 22);
             this.penSize2.Tag = "1";
@@ -1170,7 +1170,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector3
             // 
-            this.btnPenSelector3.Location = new Point(12, 100);
+            this.btnPenSelector3.Location = new Point(50, 100);
             this.btnPenSelector3.Name = "btnPenSelector3";
             this.btnPenSelector3.Size = new Size(23, 23);
             this.btnPenSelector3.Cursor = Cursors.Hand;
@@ -1182,7 +1182,7 @@ namespace WhiteboardXE
             // 
             // pnlColor3
             // 
-            this.pnlColor3.Location = new Point(42, 100);
+            this.pnlColor3.Location = new Point(80, 100);
             this.pnlColor3.Name = "pnlColor3";
             this.pnlColor3.Size = new Size(60, 23);
             this.pnlColor3.BorderStyle = BorderStyle.FixedSingle;
@@ -1191,7 +1191,7 @@ namespace WhiteboardXE
             // 
             // penSize3
             // 
-            this.penSize3.Location = new Point(112, 100);
+            this.penSize3.Location = new Point(150, 100);
             this.penSize3.Name = "penSize3";
             this.penSize3.Size = new Size(60, 22);
             this.penSize3.Tag = "2";
@@ -1202,7 +1202,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector4
             // 
-            this.btnPenSelector4.Location = new Point(12, 128);
+            this.btnPenSelector4.Location = new Point(50, 128);
             this.btnPenSelector4.Name = "btnPenSelector4";
             this.btnPenSelector4.Size = new Size(23, 23);
             this.btnPenSelector4.Cursor = Cursors.Hand;
@@ -1214,7 +1214,7 @@ namespace WhiteboardXE
             // 
             // pnlColor4
             // 
-            this.pnlColor4.Location = new Point(42, 128);
+            this.pnlColor4.Location = new Point(80, 128);
             this.pnlColor4.Name = "pnlColor4";
             this.pnlColor4.Size = new Size(60, 23);
             this.pnlColor4.BorderStyle = BorderStyle.FixedSingle;
@@ -1223,7 +1223,7 @@ namespace WhiteboardXE
             // 
             // penSize4
             // 
-            this.penSize4.Location = new Point(112, 128);
+            this.penSize4.Location = new Point(150, 128);
             this.penSize4.Name = "penSize4";
             this.penSize4.Size = new Size(60, 22);
             this.penSize4.Tag = "3";
@@ -1234,7 +1234,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector5
             // 
-            this.btnPenSelector5.Location = new Point(12, 156);
+            this.btnPenSelector5.Location = new Point(50, 156);
             this.btnPenSelector5.Name = "btnPenSelector5";
             this.btnPenSelector5.Size = new Size(23, 23);
             this.btnPenSelector5.Cursor = Cursors.Hand;
@@ -1246,7 +1246,7 @@ namespace WhiteboardXE
             // 
             // pnlColor5
             // 
-            this.pnlColor5.Location = new Point(42, 156);
+            this.pnlColor5.Location = new Point(80, 156);
             this.pnlColor5.Name = "pnlColor5";
             this.pnlColor5.Size = new Size(60, 23);
             this.pnlColor5.BorderStyle = BorderStyle.FixedSingle;
@@ -1255,7 +1255,7 @@ namespace WhiteboardXE
             // 
             // penSize5
             // 
-            this.penSize5.Location = new Point(112, 156);
+            this.penSize5.Location = new Point(150, 156);
             this.penSize5.Name = "penSize5";
             this.penSize5.Size = new Size(60, 22);
             this.penSize5.Tag = "4";
@@ -1266,7 +1266,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector6
             // 
-            this.btnPenSelector6.Location = new Point(12, 184);
+            this.btnPenSelector6.Location = new Point(50, 184);
             this.btnPenSelector6.Name = "btnPenSelector6";
             this.btnPenSelector6.Size = new Size(23, 23);
             this.btnPenSelector6.Cursor = Cursors.Hand;
@@ -1278,7 +1278,7 @@ namespace WhiteboardXE
             // 
             // pnlColor6
             // 
-            this.pnlColor6.Location = new Point(42, 184);
+            this.pnlColor6.Location = new Point(80, 184);
             this.pnlColor6.Name = "pnlColor6";
             this.pnlColor6.Size = new Size(60, 23);
             this.pnlColor6.BorderStyle = BorderStyle.FixedSingle;
@@ -1287,7 +1287,7 @@ namespace WhiteboardXE
             // 
             // penSize6
             // 
-            this.penSize6.Location = new Point(112, 184);
+            this.penSize6.Location = new Point(150, 184);
             this.penSize6.Name = "penSize6";
             this.penSize6.Size = new Size(60, 22);
             this.penSize6.Tag = "5";
@@ -1298,7 +1298,7 @@ namespace WhiteboardXE
             // 
             // btnPenSelector7
             // 
-            this.btnPenSelector7.Location = new Point(12, 212);
+            this.btnPenSelector7.Location = new Point(50, 212);
             this.btnPenSelector7.Name = "btnPenSelector7";
             this.btnPenSelector7.Size = new Size(23, 23);
             this.btnPenSelector7.Cursor = Cursors.Hand;
@@ -1310,7 +1310,7 @@ namespace WhiteboardXE
             // 
             // pnlColor7
             // 
-            this.pnlColor7.Location = new Point(42, 212);
+            this.pnlColor7.Location = new Point(80, 212);
             this.pnlColor7.Name = "pnlColor7";
             this.pnlColor7.Size = new Size(60, 23);
             this.pnlColor7.BorderStyle = BorderStyle.FixedSingle;
@@ -1319,7 +1319,7 @@ namespace WhiteboardXE
             // 
             // penSize7
             // 
-            this.penSize7.Location = new Point(112, 212);
+            this.penSize7.Location = new Point(150, 212);
             this.penSize7.Name = "penSize7";
             this.penSize7.Size = new Size(60, 22);
             this.penSize7.Tag = "6";
@@ -1330,7 +1330,7 @@ namespace WhiteboardXE
             // 
             // btnEraser
             // 
-            this.btnEraser.Location = new Point(12, 240);
+            this.btnEraser.Location = new Point(50, 240);
             this.btnEraser.Name = "btnEraser";
             this.btnEraser.Size = new Size(23, 23);
             this.btnEraser.Cursor = Cursors.Hand;
@@ -1342,14 +1342,14 @@ namespace WhiteboardXE
             // 
             // label2
             // 
-            this.label2.Location = new Point(42, 243);
+            this.label2.Location = new Point(80, 243);
             this.label2.Name = "label2";
             this.label2.Size = new Size(70, 18);
             this.label2.Text = "Eraser size";
             // 
             // numericUpDownEraserSize
             // 
-            this.numericUpDownEraserSize.Location = new Point(112, 240);
+            this.numericUpDownEraserSize.Location = new Point(150, 240);
             this.numericUpDownEraserSize.Name = "numericUpDownEraserSize";
             this.numericUpDownEraserSize.Size = new Size(60, 22);
             this.numericUpDownEraserSize.Tag = "7";
@@ -1360,14 +1360,14 @@ namespace WhiteboardXE
             // 
             // label3
             // 
-            this.label3.Location = new Point(12, 271);
+            this.label3.Location = new Point(50, 271);
             this.label3.Name = "label3";
             this.label3.Size = new Size(100, 18);
             this.label3.Text = "Menu opacity %";
             // 
             // numericUpDownContextOpacity
             // 
-            this.numericUpDownContextOpacity.Location = new Point(112, 268);
+            this.numericUpDownContextOpacity.Location = new Point(150, 268);
             this.numericUpDownContextOpacity.Name = "numericUpDownContextOpacity";
             this.numericUpDownContextOpacity.Size = new Size(60, 22);
             this.numericUpDownContextOpacity.Minimum = new decimal(new int[] { 10, 0, 0, 0 });
@@ -1377,7 +1377,7 @@ namespace WhiteboardXE
             // 
             // btnSavePalette
             // 
-            this.btnSavePalette.Location = new Point(12, 300);
+            this.btnSavePalette.Location = new Point(50, 300);
             this.btnSavePalette.Name = "btnSavePalette";
             this.btnSavePalette.Size = new Size(110, 25);
             this.btnSavePalette.Text = "Save Palette";
@@ -1386,7 +1386,7 @@ namespace WhiteboardXE
             // 
             // btnResetPalette
             // 
-            this.btnResetPalette.Location = new Point(132, 300);
+            this.btnResetPalette.Location = new Point(170, 300);
             this.btnResetPalette.Name = "btnResetPalette";
             this.btnResetPalette.Size = new Size(110, 25);
             this.btnResetPalette.Text = "Reset Palette";
@@ -1394,7 +1394,7 @@ namespace WhiteboardXE
             // 
             // btnCopyPalette
             // 
-            this.btnCopyPalette.Location = new Point(12, 330);
+            this.btnCopyPalette.Location = new Point(50, 330);
             this.btnCopyPalette.Name = "btnCopyPalette";
             this.btnCopyPalette.Size = new Size(110, 25);
             this.btnCopyPalette.Text = "Copy Palette";
@@ -1402,7 +1402,7 @@ namespace WhiteboardXE
             // 
             // btnPastePalette
             // 
-            this.btnPastePalette.Location = new Point(132, 330);
+            this.btnPastePalette.Location = new Point(170, 330);
             this.btnPastePalette.Name = "btnPastePalette";
             this.btnPastePalette.Size = new Size(110, 25);
             this.btnPastePalette.Text = "Paste Palette";
@@ -1410,7 +1410,7 @@ namespace WhiteboardXE
             // 
             // cbFullscreen
             // 
-            this.cbFullscreen.Location = new Point(340, 12);
+            this.cbFullscreen.Location = new Point(345, 12);
             this.cbFullscreen.Name = "cbFullscreen";
             this.cbFullscreen.Size = new Size(220, 22);
             this.cbFullscreen.Text = "Full screen";
@@ -1419,7 +1419,7 @@ namespace WhiteboardXE
             // 
             // cbShowToolbox
             // 
-            this.cbShowToolbox.Location = new Point(340, 36);
+            this.cbShowToolbox.Location = new Point(345, 36);
             this.cbShowToolbox.Name = "cbShowToolbox";
             this.cbShowToolbox.Size = new Size(220, 22);
             this.cbShowToolbox.Text = "Show toolbox";
@@ -1428,7 +1428,7 @@ namespace WhiteboardXE
             // 
             // cbAlignToolboxLeft
             // 
-            this.cbAlignToolboxLeft.Location = new Point(340, 60);
+            this.cbAlignToolboxLeft.Location = new Point(345, 60);
             this.cbAlignToolboxLeft.Name = "cbAlignToolboxLeft";
             this.cbAlignToolboxLeft.Size = new Size(220, 22);
             this.cbAlignToolboxLeft.Text = "Align toolbox left";
@@ -1437,15 +1437,16 @@ namespace WhiteboardXE
             // 
             // cbColorizeToolbox
             // 
-            this.cbColorizeToolbox.Location = new Point(340, 84);
+            this.cbColorizeToolbox.Location = new Point(345, 84);
             this.cbColorizeToolbox.Name = "cbColorizeToolbox";
             this.cbColorizeToolbox.Size = new Size(220, 22);
             this.cbColorizeToolbox.Text = "Colorize toolbox";
             this.cbColorizeToolbox.CheckedChanged += new EventHandler(this.cbColorizeToolbox_CheckedChanged);
+            this.cbColorizeToolbox.CheckedChanged += new EventHandler(this.SettingValue_Changed);
             // 
             // cbShowNotebox
             // 
-            this.cbShowNotebox.Location = new Point(340, 108);
+            this.cbShowNotebox.Location = new Point(345, 108);
             this.cbShowNotebox.Name = "cbShowNotebox";
             this.cbShowNotebox.Size = new Size(220, 22);
             this.cbShowNotebox.Text = "Show notebox";
@@ -1454,7 +1455,7 @@ namespace WhiteboardXE
             // 
             // cbAutoHideNotebox
             // 
-            this.cbAutoHideNotebox.Location = new Point(340, 132);
+            this.cbAutoHideNotebox.Location = new Point(345, 132);
             this.cbAutoHideNotebox.Name = "cbAutoHideNotebox";
             this.cbAutoHideNotebox.Size = new Size(220, 22);
             this.cbAutoHideNotebox.Text = "Auto-hide notebox";
@@ -1463,14 +1464,14 @@ namespace WhiteboardXE
             // 
             // label4
             // 
-            this.label4.Location = new Point(340, 159);
+            this.label4.Location = new Point(345, 159);
             this.label4.Name = "label4";
             this.label4.Size = new Size(110, 18);
             this.label4.Text = "Notebox height";
             // 
             // comboNoteboxHeightFactor
             // 
-            this.comboNoteboxHeightFactor.Location = new Point(450, 156);
+            this.comboNoteboxHeightFactor.Location = new Point(455, 156);
             this.comboNoteboxHeightFactor.Name = "comboNoteboxHeightFactor";
             this.comboNoteboxHeightFactor.Size = new Size(80, 22);
             this.comboNoteboxHeightFactor.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1480,14 +1481,14 @@ namespace WhiteboardXE
             // 
             // label5
             // 
-            this.label5.Location = new Point(340, 187);
+            this.label5.Location = new Point(345, 187);
             this.label5.Name = "label5";
             this.label5.Size = new Size(110, 18);
             this.label5.Text = "Notebox font size";
             // 
             // comboNoteboxFontSize
             // 
-            this.comboNoteboxFontSize.Location = new Point(450, 184);
+            this.comboNoteboxFontSize.Location = new Point(455, 184);
             this.comboNoteboxFontSize.Name = "comboNoteboxFontSize";
             this.comboNoteboxFontSize.Size = new Size(80, 22);
             this.comboNoteboxFontSize.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1497,7 +1498,7 @@ namespace WhiteboardXE
             // 
             // cbDisplayNumerics
             // 
-            this.cbDisplayNumerics.Location = new Point(340, 212);
+            this.cbDisplayNumerics.Location = new Point(345, 212);
             this.cbDisplayNumerics.Name = "cbDisplayNumerics";
             this.cbDisplayNumerics.Size = new Size(220, 22);
             this.cbDisplayNumerics.Text = "Display numerics";
@@ -1505,7 +1506,7 @@ namespace WhiteboardXE
             // 
             // cbAutoSave
             // 
-            this.cbAutoSave.Location = new Point(340, 236);
+            this.cbAutoSave.Location = new Point(345, 236);
             this.cbAutoSave.Name = "cbAutoSave";
             this.cbAutoSave.Size = new Size(220, 22);
             this.cbAutoSave.Text = "Auto save";
@@ -1514,14 +1515,14 @@ namespace WhiteboardXE
             // 
             // label6
             // 
-            this.label6.Location = new Point(340, 263);
+            this.label6.Location = new Point(345, 263);
             this.label6.Name = "label6";
             this.label6.Size = new Size(110, 18);
             this.label6.Text = "Undo levels";
             // 
             // numericUpDownUndoLevels
             // 
-            this.numericUpDownUndoLevels.Location = new Point(450, 260);
+            this.numericUpDownUndoLevels.Location = new Point(455, 260);
             this.numericUpDownUndoLevels.Name = "numericUpDownUndoLevels";
             this.numericUpDownUndoLevels.Size = new Size(60, 22);
             this.numericUpDownUndoLevels.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -1531,28 +1532,28 @@ namespace WhiteboardXE
             // 
             // lbWindowLocation
             // 
-            this.lbWindowLocation.Location = new Point(340, 288);
+            this.lbWindowLocation.Location = new Point(345, 288);
             this.lbWindowLocation.Name = "lbWindowLocation";
-            this.lbWindowLocation.Size = new Size(300, 18);
+            this.lbWindowLocation.Size = new Size(270, 18);
             this.lbWindowLocation.Text = "Location:";
             // 
             // lbWindowSize
             // 
-            this.lbWindowSize.Location = new Point(340, 308);
+            this.lbWindowSize.Location = new Point(345, 308);
             this.lbWindowSize.Name = "lbWindowSize";
-            this.lbWindowSize.Size = new Size(300, 18);
+            this.lbWindowSize.Size = new Size(270, 18);
             this.lbWindowSize.Text = "Window:";
             // 
             // lbScreenResolution
             // 
-            this.lbScreenResolution.Location = new Point(340, 328);
+            this.lbScreenResolution.Location = new Point(345, 328);
             this.lbScreenResolution.Name = "lbScreenResolution";
-            this.lbScreenResolution.Size = new Size(300, 36);
+            this.lbScreenResolution.Size = new Size(270, 36);
             this.lbScreenResolution.Text = "Board:";
             // 
             // cbConstrainProportions
             // 
-            this.cbConstrainProportions.Location = new Point(660, 12);
+            this.cbConstrainProportions.Location = new Point(630, 12);
             this.cbConstrainProportions.Name = "cbConstrainProportions";
             this.cbConstrainProportions.Size = new Size(220, 22);
             this.cbConstrainProportions.Text = "Constrain proportions";
@@ -1561,14 +1562,14 @@ namespace WhiteboardXE
             // 
             // label7
             // 
-            this.label7.Location = new Point(660, 39);
+            this.label7.Location = new Point(630, 39);
             this.label7.Name = "label7";
             this.label7.Size = new Size(110, 18);
             this.label7.Text = "Fill tolerance";
             // 
             // numericUpDownFillTolerance
             // 
-            this.numericUpDownFillTolerance.Location = new Point(770, 36);
+            this.numericUpDownFillTolerance.Location = new Point(740, 36);
             this.numericUpDownFillTolerance.Name = "numericUpDownFillTolerance";
             this.numericUpDownFillTolerance.Size = new Size(60, 22);
             this.numericUpDownFillTolerance.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
@@ -1578,14 +1579,14 @@ namespace WhiteboardXE
             // 
             // label8
             // 
-            this.label8.Location = new Point(660, 67);
+            this.label8.Location = new Point(630, 67);
             this.label8.Name = "label8";
             this.label8.Size = new Size(110, 18);
             this.label8.Text = "Selector size";
             // 
             // numericUpDownSelectorSize
             // 
-            this.numericUpDownSelectorSize.Location = new Point(770, 64);
+            this.numericUpDownSelectorSize.Location = new Point(740, 64);
             this.numericUpDownSelectorSize.Name = "numericUpDownSelectorSize";
             this.numericUpDownSelectorSize.Size = new Size(60, 22);
             this.numericUpDownSelectorSize.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -1595,14 +1596,14 @@ namespace WhiteboardXE
             // 
             // label9
             // 
-            this.label9.Location = new Point(660, 95);
+            this.label9.Location = new Point(630, 95);
             this.label9.Name = "label9";
             this.label9.Size = new Size(110, 18);
             this.label9.Text = "Selector color";
             // 
             // comboSelectorColor
             // 
-            this.comboSelectorColor.Location = new Point(770, 92);
+            this.comboSelectorColor.Location = new Point(740, 92);
             this.comboSelectorColor.Name = "comboSelectorColor";
             this.comboSelectorColor.Size = new Size(100, 22);
             this.comboSelectorColor.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1612,14 +1613,14 @@ namespace WhiteboardXE
             // 
             // label10
             // 
-            this.label10.Location = new Point(660, 123);
+            this.label10.Location = new Point(630, 123);
             this.label10.Name = "label10";
             this.label10.Size = new Size(110, 18);
             this.label10.Text = "Animation speed (ms)";
             // 
             // numericUpDownAnimationSpeed
             // 
-            this.numericUpDownAnimationSpeed.Location = new Point(770, 120);
+            this.numericUpDownAnimationSpeed.Location = new Point(740, 120);
             this.numericUpDownAnimationSpeed.Name = "numericUpDownAnimationSpeed";
             this.numericUpDownAnimationSpeed.Size = new Size(70, 22);
             this.numericUpDownAnimationSpeed.Minimum = new decimal(new int[] { 10, 0, 0, 0 });
@@ -1629,21 +1630,21 @@ namespace WhiteboardXE
             // 
             // lbFPSCalculation
             // 
-            this.lbFPSCalculation.Location = new Point(845, 123);
+            this.lbFPSCalculation.Location = new Point(815, 123);
             this.lbFPSCalculation.Name = "lbFPSCalculation";
             this.lbFPSCalculation.Size = new Size(90, 18);
             this.lbFPSCalculation.Text = "(2.0 FPS)";
             // 
             // label11
             // 
-            this.label11.Location = new Point(660, 151);
+            this.label11.Location = new Point(630, 151);
             this.label11.Name = "label11";
             this.label11.Size = new Size(110, 18);
             this.label11.Text = "Frames";
             // 
             // comboFrameSelection
             // 
-            this.comboFrameSelection.Location = new Point(770, 148);
+            this.comboFrameSelection.Location = new Point(740, 148);
             this.comboFrameSelection.Name = "comboFrameSelection";
             this.comboFrameSelection.Size = new Size(100, 22);
             this.comboFrameSelection.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1653,7 +1654,7 @@ namespace WhiteboardXE
             // 
             // cbLoopAnimation
             // 
-            this.cbLoopAnimation.Location = new Point(660, 176);
+            this.cbLoopAnimation.Location = new Point(630, 176);
             this.cbLoopAnimation.Name = "cbLoopAnimation";
             this.cbLoopAnimation.Size = new Size(220, 22);
             this.cbLoopAnimation.Text = "Loop animation";
@@ -1661,7 +1662,7 @@ namespace WhiteboardXE
             // 
             // cbReverseAnimationPlayback
             // 
-            this.cbReverseAnimationPlayback.Location = new Point(660, 200);
+            this.cbReverseAnimationPlayback.Location = new Point(630, 200);
             this.cbReverseAnimationPlayback.Name = "cbReverseAnimationPlayback";
             this.cbReverseAnimationPlayback.Size = new Size(220, 22);
             this.cbReverseAnimationPlayback.Text = "Reverse playback";
@@ -1669,7 +1670,7 @@ namespace WhiteboardXE
             // 
             // cbAnimationReturnToFirstBoard
             // 
-            this.cbAnimationReturnToFirstBoard.Location = new Point(660, 224);
+            this.cbAnimationReturnToFirstBoard.Location = new Point(630, 224);
             this.cbAnimationReturnToFirstBoard.Name = "cbAnimationReturnToFirstBoard";
             this.cbAnimationReturnToFirstBoard.Size = new Size(220, 22);
             this.cbAnimationReturnToFirstBoard.Text = "Return to first board";
@@ -1678,7 +1679,7 @@ namespace WhiteboardXE
             // 
             // cbShowProjectTime
             // 
-            this.cbShowProjectTime.Location = new Point(660, 248);
+            this.cbShowProjectTime.Location = new Point(630, 248);
             this.cbShowProjectTime.Name = "cbShowProjectTime";
             this.cbShowProjectTime.Size = new Size(220, 22);
             this.cbShowProjectTime.Text = "Show project time";
@@ -1686,7 +1687,7 @@ namespace WhiteboardXE
             // 
             // cbAutoStartProjectTimer
             // 
-            this.cbAutoStartProjectTimer.Location = new Point(660, 272);
+            this.cbAutoStartProjectTimer.Location = new Point(630, 272);
             this.cbAutoStartProjectTimer.Name = "cbAutoStartProjectTimer";
             this.cbAutoStartProjectTimer.Size = new Size(220, 22);
             this.cbAutoStartProjectTimer.Text = "Auto-start project timer";
@@ -1694,21 +1695,21 @@ namespace WhiteboardXE
             // 
             // lbProjectTime
             // 
-            this.lbProjectTime.Location = new Point(660, 296);
+            this.lbProjectTime.Location = new Point(630, 296);
             this.lbProjectTime.Name = "lbProjectTime";
             this.lbProjectTime.Size = new Size(250, 18);
             this.lbProjectTime.Text = "Project time:";
             // 
             // label12
             // 
-            this.label12.Location = new Point(660, 323);
+            this.label12.Location = new Point(630, 323);
             this.label12.Name = "label12";
             this.label12.Size = new Size(110, 18);
             this.label12.Text = "Board mode";
             // 
             // comboBoxBoardModes
             // 
-            this.comboBoxBoardModes.Location = new Point(770, 320);
+            this.comboBoxBoardModes.Location = new Point(740, 320);
             this.comboBoxBoardModes.Name = "comboBoxBoardModes";
             this.comboBoxBoardModes.Size = new Size(100, 22);
             this.comboBoxBoardModes.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1718,7 +1719,7 @@ namespace WhiteboardXE
             // 
             // btnSetBoardMode
             // 
-            this.btnSetBoardMode.Location = new Point(770, 348);
+            this.btnSetBoardMode.Location = new Point(740, 348);
             this.btnSetBoardMode.Name = "btnSetBoardMode";
             this.btnSetBoardMode.Size = new Size(100, 25);
             this.btnSetBoardMode.Text = "Set";

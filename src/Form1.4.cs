@@ -59,6 +59,7 @@ namespace WhiteboardXE
         private int SavedWindowXLocation, SavedWindowYLocation, SavedWindowWidth, SavedWindowHeight;
         private Size LastWindowSize;
         private Toolbox toolbox;
+        private Image CopiedImage;
         private static readonly Color[] BoardModeColors = { Color.White, Color.Black, Color.DarkGreen, Color.Ivory };
         private static readonly Color[] SelectorColors = { Color.Black, Color.Red, Color.Blue, Color.Green, Color.Gray };
 
@@ -690,10 +691,10 @@ namespace WhiteboardXE
 
         private void lineToPointToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!BoardOrProjectLocked(true, true))
+            // Ctrl+Alt+E reaches this after the lock item, so the lock is left in force.
+            if (!MemoryDrawLock && !BoardOrProjectLocked(true, true))
             {
                 MemoryDraw = !MemoryDraw;
-                MemoryDrawLock = false;
                 UpdateSettingsTab();
             }
         }
@@ -710,10 +711,10 @@ namespace WhiteboardXE
 
         private void fillToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!BoardOrProjectLocked(true, true))
+            // Ctrl+Alt+F reaches this after the lock item, so the lock is left in force.
+            if (!FillDrawLock && !BoardOrProjectLocked(true, true))
             {
                 FillDraw = !FillDraw;
-                FillDrawLock = false;
                 UpdateSettingsTab();
             }
         }
@@ -807,13 +808,22 @@ namespace WhiteboardXE
         {
             if (selectionEnabled && memoryWindow.Width > 0 && memoryWindow.Height > 0)
             {
-                Clipboard.SetImage(WorkingImage.Clone(Rectangle.Intersect(memoryWindow, new Rectangle(Point.Empty, WorkingImage.Size)), PixelFormat.Format24bppRgb));
+                CopiedImage = WorkingImage.Clone(Rectangle.Intersect(memoryWindow, new Rectangle(Point.Empty, WorkingImage.Size)), PixelFormat.Format24bppRgb);
+                Clipboard.SetImage(CopiedImage);
             }
+        }
+
+        /// <summary>
+        /// The clipboard's image; Mono's X11 clipboard gives none back, so the last copy stands in.
+        /// </summary>
+        private Image ClipboardImage()
+        {
+            return Clipboard.GetImage() ?? CopiedImage;
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Image image = Clipboard.GetImage();
+            Image image = ClipboardImage();
             if (image != null && WhiteBoardTabControl.SelectedIndex < 9 && !BoardOrProjectLocked(true, true))
             {
                 SetUndoCache();
@@ -827,7 +837,7 @@ namespace WhiteboardXE
 
         private void pasteToSelectionResizeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Image image = Clipboard.GetImage();
+            Image image = ClipboardImage();
             if (image != null && selectionEnabled && memoryWindow.Width > 0 && memoryWindow.Height > 0 && !BoardOrProjectLocked(true, true))
             {
                 SetUndoCache();

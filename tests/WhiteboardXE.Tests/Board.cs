@@ -82,6 +82,14 @@ namespace WhiteboardXE.Tests
             return Get<Bitmap[]>("ImageCollection")[board];
         }
 
+        /// <summary>
+        /// The text of the last message the program showed.
+        /// </summary>
+        public static string Message
+        {
+            get { return Form1.customMessageBox.Controls[0].Text; }
+        }
+
         public Panel Panel
         {
             get { return (Panel)Get<TabControl>("WhiteBoardTabControl").SelectedTab.Controls[0]; }
@@ -93,10 +101,11 @@ namespace WhiteboardXE.Tests
         }
 
         /// <summary>
-        /// A left-button stroke on the current board from one point to another.
+        /// The mouse moves to a point, then makes a left-button stroke from there to another.
         /// </summary>
         public void Stroke(int x1, int y1, int x2, int y2)
         {
+            Call("PictureBox_MouseMove", Panel, new MouseEventArgs(MouseButtons.None, 0, x1, y1, 0));
             Call("PictureBox_MouseDown", Panel, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             for (int i = 1; i <= 10; i++)
             {

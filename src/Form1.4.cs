@@ -647,6 +647,7 @@ namespace WhiteboardXE
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             contextMenuStrip1.Opacity = (double)CurrentPalette.MenuOpacity / 100;
+            toggleBoardLockToolStripMenuItem.Checked = BoardLocked(WhiteBoardTabControl.SelectedIndex, false);
         }
 
         private void SettingValue_Changed(object sender, EventArgs e)

@@ -667,7 +667,7 @@ namespace WhiteboardXE
             // toggleBoardLockToolStripMenuItem
             // 
             this.toggleBoardLockToolStripMenuItem.Name = "toggleBoardLockToolStripMenuItem";
-            this.toggleBoardLockToolStripMenuItem.Text = "Toggle Board Lock";
+            this.toggleBoardLockToolStripMenuItem.Text = "Board Lock";
             this.toggleBoardLockToolStripMenuItem.Click += new EventHandler(this.toggleBoardLockToolStripMenuItem_Click);
             // 
             // boardToolStripMenuItem

@@ -516,7 +516,7 @@ namespace WhiteboardXE
 
         private void tabControl1_KeyDown(object sender, KeyEventArgs e)
         {
-            // While editing is not free, only Save All and Quit work.
+            // While editing is not free, only Save All, Quit and F12 work.
             if (IsEditingFreeToUse())
             {
                 // This block does not return, so a Ctrl+Alt key is checked again in the Ctrl-only
@@ -789,6 +789,12 @@ namespace WhiteboardXE
                         case Keys.R:
                             break;
                     }
+                }
+                // F12 stops the animation that keeps editing from being free.
+                else if (e.KeyCode == Keys.F12)
+                {
+                    e.Handled = true;
+                    startStopToolStripMenuItem_Click(this, null);
                 }
             }
         }

@@ -1029,6 +1029,11 @@ namespace WhiteboardXE
 
         private void startStopToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // While the animation plays, the boards take no mouse input.
+            for (int i = 0; i < 9; i++)
+            {
+                WhiteBoardTabControl.TabPages[i].Controls[0].Enabled = timerAnimation.Enabled;
+            }
             if (timerAnimation.Enabled)
             {
                 timerAnimation.Enabled = false;

@@ -828,7 +828,7 @@ namespace WhiteboardXE
             if (image != null && WhiteBoardTabControl.SelectedIndex < 9 && !BoardOrProjectLocked(true, true))
             {
                 SetUndoCache();
-                Point location = selectionEnabled ? memoryWindow.Location : GetCurrentSelectedBoard().PointToClient(Cursor.Position);
+                Point location = selectionEnabled ? memoryWindow.Location : GetInsideMouseLocation();
                 Graphics.FromImage(WorkingImage).DrawImageUnscaled(image, location);
                 SessionUnsaved = true;
                 ReleaseSelection();

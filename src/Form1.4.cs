@@ -82,10 +82,7 @@ namespace WhiteboardXE
         public Form1()
         {
             InitializeComponent();
-            for (int i = 0; i <= PaletteMaximum; i++)
-            {
-                ColorPaletteList.Add(new ColorPalette((byte)i));
-            }
+            DefaultPalettes();
             CurrentPalette = ColorPaletteList[0];
             SelectedColor = CurrentPalette.XEColor[0];
             CalculateBoardSize();
@@ -111,6 +108,18 @@ namespace WhiteboardXE
                 {
                     note.Font = noteFont;
                 }
+            }
+        }
+
+        /// <summary>
+        /// ColorPaletteList holds the PaletteMaximum + 1 default palettes.
+        /// </summary>
+        private void DefaultPalettes()
+        {
+            ColorPaletteList.Clear();
+            for (int i = 0; i <= PaletteMaximum; i++)
+            {
+                ColorPaletteList.Add(new ColorPalette((byte)i));
             }
         }
 
@@ -207,11 +216,7 @@ namespace WhiteboardXE
         private bool LoadProject(string projectID)
         {
             Settings = new Settings();
-            ColorPaletteList.Clear();
-            for (int i = 0; i <= PaletteMaximum; i++)
-            {
-                ColorPaletteList.Add(new ColorPalette((byte)i));
-            }
+            DefaultPalettes();
             string directory = Path.Combine(DataPath(), projectID);
             if (projectID != "")
             {
@@ -221,11 +226,7 @@ namespace WhiteboardXE
             if (!loaded)
             {
                 Settings = new Settings();
-                ColorPaletteList.Clear();
-                for (int i = 0; i <= PaletteMaximum; i++)
-                {
-                    ColorPaletteList.Add(new ColorPalette((byte)i));
-                }
+                DefaultPalettes();
             }
             CurrentPalette = ColorPaletteList[0];
             SelectedColor = CurrentPalette.XEColor[0];

@@ -99,14 +99,14 @@ namespace WhiteboardXE
             CalculatedActualBoardHeight = Math.Max(screen.Height, DrawingPanel1.Height);
             int noteboxHeight = (comboNoteboxHeightFactor.SelectedIndex + 1) * 40;
             NoteBoxExpandedVisibleHeight = CalculatedBoardHeight - noteboxHeight;
-            Font noteFont = new Font(Font.FontFamily, float.Parse((string)comboNoteboxFontSize.SelectedItem));
+            float noteFontSize = float.Parse((string)comboNoteboxFontSize.SelectedItem);
             foreach (Notebox note in NoteBoxes())
             {
                 note.Height = noteboxHeight;
                 note.Width = DrawingPanel1.Width;
-                if (note.Font.Size != noteFont.Size)
+                if (note.Font.Size != noteFontSize)
                 {
-                    note.Font = noteFont;
+                    note.Font = new Font(Font.FontFamily, noteFontSize);
                 }
             }
         }

@@ -483,6 +483,16 @@ namespace WhiteboardXE
             return (Panel)WhiteBoardTabControl.SelectedTab.Controls[0];
         }
 
+        /// <summary>
+        /// Under Mono, Form.Refresh repaints only the form's own children, so the board inside the
+        /// selected tab is refreshed as well.
+        /// </summary>
+        public override void Refresh()
+        {
+            base.Refresh();
+            WhiteBoardTabControl.SelectedTab.Controls[0].Refresh();
+        }
+
         #region Tool Selection & Tool State Management Methods
         // Drag/Selector Box Linear Rendering
         public static void DrawDragWindow(Graphics g)

@@ -535,6 +535,12 @@ namespace WhiteboardXE
                 {
                     btnSavePalette_Click(this, null);
                 }
+                else
+                {
+                    // The controls show the palette's own values again, so the discarded edit
+                    // is not written back by a later save.
+                    UpdateVisuals();
+                }
                 btnSavePalette.Enabled = false;
             }
         }

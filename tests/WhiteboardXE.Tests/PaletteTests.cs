@@ -55,6 +55,12 @@ namespace WhiteboardXE.Tests
                 Assert.Equal(1, Board.Answer(DialogResult.Cancel, () => board.Key(Keys.F2)));
                 Assert.Equal(3, Palette(board).XEColor[0].PenSize);
                 Assert.Equal(3, size.Value);
+                size.Value = 9;
+                Board.Answer(DialogResult.Cancel, () => board.Key(Keys.D1));
+                board.Key(Keys.Control | Keys.Up);
+                board.Key(Keys.Control | Keys.Down);
+                Assert.Equal(3, Palette(board).XEColor[0].PenSize);
+                board.Key(Keys.D0);
                 Form1.customMessageBox = null;
 
                 size.Value = 9;

@@ -440,11 +440,12 @@ namespace WhiteboardXE
 
         /// <summary>
         /// With unsaved work, saves when AutoSave is set and otherwise asks; false when the user
-        /// cancels, and then nothing may change.
+        /// cancels, and then nothing may change. Project time counted since the last save is
+        /// unsaved work too.
         /// </summary>
         private bool SaveUnsavedWork()
         {
-            if (SessionUnsaved)
+            if (SessionUnsaved || ProjectTime != Settings.ProjectTime)
             {
                 if (!cbAutoSave.Checked)
                 {

@@ -125,10 +125,13 @@ namespace WhiteboardXE.Tests
 
                 board.Get<CheckBox>("cbAutoStartProjectTimer").Checked = true;
                 board.Key(Keys.Control | Keys.S);
+                board.Call("timerProjectTimer_Tick", null, null);
+                board.Key(Keys.Control | Keys.Q);
             }
             using (Board board = new Board(false))
             {
                 Assert.True(board.Get<Timer>("timerProjectTimer").Enabled);
+                Assert.Equal(1.0, Form1.Settings.ProjectTime);
             }
         }
 

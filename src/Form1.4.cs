@@ -925,7 +925,8 @@ namespace WhiteboardXE
         }
 
         /// <summary>
-        /// The boards take the chosen mode's background colour: their old background turns into it.
+        /// The boards take the chosen mode's background colour: their old background turns into it,
+        /// and what was drawn in the new background's colour takes the old one, so it stays seen.
         /// </summary>
         private void SetBoardModes()
         {
@@ -935,7 +936,7 @@ namespace WhiteboardXE
             Settings.BoardModeIndex = PreviousBoardModeIndex;
             btnSetBoardMode.Enabled = false;
             ImageAttributes remap = new ImageAttributes();
-            remap.SetRemapTable(new ColorMap[] { new ColorMap { OldColor = oldBackground, NewColor = BackgroundColorValue } });
+            remap.SetRemapTable(new ColorMap[] { new ColorMap { OldColor = oldBackground, NewColor = BackgroundColorValue }, new ColorMap { OldColor = BackgroundColorValue, NewColor = oldBackground } });
             foreach (Bitmap image in ImageCollection)
             {
                 if (image != null)

@@ -153,6 +153,7 @@ namespace WhiteboardXE.Tests
                 Assert.False(set.Enabled);
                 Assert.Equal(Color.Black.ToArgb(), Form1.BackgroundColorValue.ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), board.Image(0).GetPixel(10, 10).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), board.Image(0).GetPixel(150, 100).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), board.Image(5).GetPixel(10, 10).ToArgb());
 
                 board.Key(Keys.D1);
@@ -162,6 +163,10 @@ namespace WhiteboardXE.Tests
                 board.Stroke(150, 150, 150, 250);
                 Assert.Equal(Color.Red.ToArgb(), board.Image(0).GetPixel(120, 200).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), board.Image(0).GetPixel(150, 200).ToArgb());
+                board.Key(Keys.D0);
+                modes.SelectedIndex = 0;
+                set.PerformClick();
+                Assert.Equal(Color.Black.ToArgb(), board.Image(0).GetPixel(150, 100).ToArgb());
             }
         }
     }

@@ -897,6 +897,12 @@ namespace WhiteboardXE
             ShowContextMenu();
         }
 
+        private void noteBox_TextChanged(object sender, EventArgs e)
+        {
+            SessionUnsaved = true;
+            UpdateSettingsTab();
+        }
+
         private void toggleNoteboxToolStripMenuItem_Click(object sender, EventArgs e)
         {
             cbShowNotebox.Checked = !cbShowNotebox.Checked;

@@ -849,6 +849,7 @@ namespace WhiteboardXE
             this.noteBox1.Name = "noteBox1";
             this.noteBox1.Size = new Size(1016, 100);
             this.noteBox1.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox1.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox1.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage2
@@ -875,6 +876,7 @@ namespace WhiteboardXE
             this.noteBox2.Name = "noteBox2";
             this.noteBox2.Size = new Size(1016, 100);
             this.noteBox2.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox2.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox2.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage3
@@ -901,6 +903,7 @@ namespace WhiteboardXE
             this.noteBox3.Name = "noteBox3";
             this.noteBox3.Size = new Size(1016, 100);
             this.noteBox3.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox3.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox3.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage4
@@ -927,6 +930,7 @@ namespace WhiteboardXE
             this.noteBox4.Name = "noteBox4";
             this.noteBox4.Size = new Size(1016, 100);
             this.noteBox4.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox4.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox4.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage5
@@ -953,6 +957,7 @@ namespace WhiteboardXE
             this.noteBox5.Name = "noteBox5";
             this.noteBox5.Size = new Size(1016, 100);
             this.noteBox5.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox5.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox5.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage6
@@ -979,6 +984,7 @@ namespace WhiteboardXE
             this.noteBox6.Name = "noteBox6";
             this.noteBox6.Size = new Size(1016, 100);
             this.noteBox6.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox6.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox6.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage7
@@ -1005,6 +1011,7 @@ namespace WhiteboardXE
             this.noteBox7.Name = "noteBox7";
             this.noteBox7.Size = new Size(1016, 100);
             this.noteBox7.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox7.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox7.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage8
@@ -1031,6 +1038,7 @@ namespace WhiteboardXE
             this.noteBox8.Name = "noteBox8";
             this.noteBox8.Size = new Size(1016, 100);
             this.noteBox8.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox8.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox8.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // tabPage9
@@ -1057,6 +1065,7 @@ namespace WhiteboardXE
             this.noteBox9.Name = "noteBox9";
             this.noteBox9.Size = new Size(1016, 100);
             this.noteBox9.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
+            this.noteBox9.TextChanged += new EventHandler(this.noteBox_TextChanged);
             this.noteBox9.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
             // 
             // label1

@@ -26,6 +26,7 @@ namespace WhiteboardXE
             textBoxNote.ScrollBars = ScrollBars.Vertical;
             textBoxNote.Dock = DockStyle.Fill;
             textBoxNote.KeyDown += new KeyEventHandler(this.textBoxNote_KeyDown);
+            textBoxNote.TextChanged += new EventHandler(this.textBoxNote_TextChanged);
             textBoxNote.MouseEnter += new EventHandler(this.textBoxNote_MouseEnter);
             textBoxNote.MouseLeave += new EventHandler(this.textBoxNote_MouseLeave);
             this.Controls.Add(textBoxNote);
@@ -59,6 +60,12 @@ namespace WhiteboardXE
             }
             // The owner's KeyDown handler gets the keys typed in the note.
             this.OnKeyDown(e);
+        }
+
+        // The owner's TextChanged handler hears of every change to the note.
+        private void textBoxNote_TextChanged(object sender, EventArgs e)
+        {
+            this.OnTextChanged(e);
         }
 
         private void textBoxNote_MouseEnter(object sender, EventArgs e)

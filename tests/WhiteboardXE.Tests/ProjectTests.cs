@@ -125,6 +125,15 @@ namespace WhiteboardXE.Tests
                 Assert.Equal(0, Board.Answer(DialogResult.Cancel, () => board.Form.Close()));
                 Assert.True(File.Exists(Path.Combine(Board.DataFolder, Form1.StartupFileName)));
             }
+            using (Board board = new Board(false))
+            {
+                board.Get<Notebox>("noteBox1").NoteText = "note";
+                board.Form.Close();
+            }
+            using (Board board = new Board(false))
+            {
+                Assert.Equal("note", board.Get<Notebox>("noteBox1").NoteText);
+            }
         }
     }
 }

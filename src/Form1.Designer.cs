@@ -1636,6 +1636,7 @@ namespace WhiteboardXE
             this.numericUpDownAnimationSpeed.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.numericUpDownAnimationSpeed.Value = new decimal(new int[] { 500, 0, 0, 0 });
             this.numericUpDownAnimationSpeed.ValueChanged += new EventHandler(this.numericUpDownAnimationSpeed_ValueChanged);
+            this.numericUpDownAnimationSpeed.ValueChanged += new EventHandler(this.SettingValue_Changed);
             // 
             // lbFPSCalculation
             // 

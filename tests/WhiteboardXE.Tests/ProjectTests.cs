@@ -128,13 +128,16 @@ namespace WhiteboardXE.Tests
             using (Board board = new Board(false))
             {
                 board.Get<Notebox>("noteBox1").NoteText = "note";
-                board.Key(Keys.Control | Keys.S);
-                board.Get<NumericUpDown>("numericUpDownAnimationSpeed").Value = 200;
                 board.Form.Close();
             }
             using (Board board = new Board(false))
             {
                 Assert.Equal("note", board.Get<Notebox>("noteBox1").NoteText);
+                board.Get<NumericUpDown>("numericUpDownAnimationSpeed").Value = 200;
+                board.Form.Close();
+            }
+            using (Board board = new Board(false))
+            {
                 Assert.Equal(200, board.Get<NumericUpDown>("numericUpDownAnimationSpeed").Value);
             }
         }

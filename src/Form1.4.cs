@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FloodFill2;
@@ -943,7 +944,7 @@ namespace WhiteboardXE
             btnSetBoardMode.Enabled = false;
             ImageAttributes remap = new ImageAttributes();
             remap.SetRemapTable(new ColorMap[] { new ColorMap { OldColor = oldBackground, NewColor = BackgroundColorValue }, new ColorMap { OldColor = BackgroundColorValue, NewColor = oldBackground } });
-            foreach (Bitmap image in ImageCollection)
+            foreach (Bitmap image in ImageCollection.Concat(UndoList.Concat(RedoList).Select(step => step.Value)))
             {
                 if (image != null)
                 {

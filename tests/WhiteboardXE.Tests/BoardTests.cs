@@ -167,6 +167,9 @@ namespace WhiteboardXE.Tests
                 modes.SelectedIndex = 0;
                 set.PerformClick();
                 Assert.Equal(Color.Black.ToArgb(), board.Image(0).GetPixel(150, 100).ToArgb());
+                board.Key(Keys.D1);
+                board.Key(Keys.Control | Keys.Z);
+                Assert.Equal(Color.White.ToArgb(), board.Image(0).GetPixel(10, 10).ToArgb());
             }
         }
     }

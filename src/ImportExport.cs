@@ -178,7 +178,7 @@ namespace WhiteboardXE
                     tw.WriteLine(@"        <selectorsize>" + s.SelectorSize + "</selectorsize>");
                     tw.WriteLine(@"        <selectorcolor>" + s.SelectorColorIndex + "</selectorcolor>");
                     tw.WriteLine(@"        <numerics>" + s.DisplayNumerics + "</numerics>");
-                    tw.WriteLine(@"        <projectname><![CDATA[" + s.ProjectName + "]]></projectname>");
+                    tw.WriteLine(@"        <projectname><![CDATA[" + EscapeCData(s.ProjectName) + "]]></projectname>");
                     tw.WriteLine(@"        <projectid><![CDATA[" + s.ProjectID + "]]></projectid>");
                     // The timestamp uses the culture's default DateTime format and is read back
                     // with Convert.ToDateTime under the same culture.
@@ -201,26 +201,26 @@ namespace WhiteboardXE
                     tw.WriteLine(@"        <boardlock8>" + s.BoardLock8 + "</boardlock8>");
                     tw.WriteLine(@"        <boardlock9>" + s.BoardLock9 + "</boardlock9>");
 
-                    tw.WriteLine(@"        <tab1><![CDATA[" + s.TabName1 + "]]></tab1>");
-                    tw.WriteLine(@"        <tab2><![CDATA[" + s.TabName2 + "]]></tab2>");
-                    tw.WriteLine(@"        <tab3><![CDATA[" + s.TabName3 + "]]></tab3>");
-                    tw.WriteLine(@"        <tab4><![CDATA[" + s.TabName4 + "]]></tab4>");
-                    tw.WriteLine(@"        <tab5><![CDATA[" + s.TabName5 + "]]></tab5>");
-                    tw.WriteLine(@"        <tab6><![CDATA[" + s.TabName6 + "]]></tab6>");
-                    tw.WriteLine(@"        <tab7><![CDATA[" + s.TabName7 + "]]></tab7>");
-                    tw.WriteLine(@"        <tab8><![CDATA[" + s.TabName8 + "]]></tab8>");
-                    tw.WriteLine(@"        <tab9><![CDATA[" + s.TabName9 + "]]></tab9>");
-                    tw.WriteLine(@"        <globalnote><![CDATA[" + s.Notes + "]]></globalnote>");
+                    tw.WriteLine(@"        <tab1><![CDATA[" + EscapeCData(s.TabName1) + "]]></tab1>");
+                    tw.WriteLine(@"        <tab2><![CDATA[" + EscapeCData(s.TabName2) + "]]></tab2>");
+                    tw.WriteLine(@"        <tab3><![CDATA[" + EscapeCData(s.TabName3) + "]]></tab3>");
+                    tw.WriteLine(@"        <tab4><![CDATA[" + EscapeCData(s.TabName4) + "]]></tab4>");
+                    tw.WriteLine(@"        <tab5><![CDATA[" + EscapeCData(s.TabName5) + "]]></tab5>");
+                    tw.WriteLine(@"        <tab6><![CDATA[" + EscapeCData(s.TabName6) + "]]></tab6>");
+                    tw.WriteLine(@"        <tab7><![CDATA[" + EscapeCData(s.TabName7) + "]]></tab7>");
+                    tw.WriteLine(@"        <tab8><![CDATA[" + EscapeCData(s.TabName8) + "]]></tab8>");
+                    tw.WriteLine(@"        <tab9><![CDATA[" + EscapeCData(s.TabName9) + "]]></tab9>");
+                    tw.WriteLine(@"        <globalnote><![CDATA[" + EscapeCData(s.Notes) + "]]></globalnote>");
 
-                    tw.WriteLine(@"        <note1><![CDATA[" + s.Note1 + "]]></note1>");
-                    tw.WriteLine(@"        <note2><![CDATA[" + s.Note2 + "]]></note2>");
-                    tw.WriteLine(@"        <note3><![CDATA[" + s.Note3 + "]]></note3>");
-                    tw.WriteLine(@"        <note4><![CDATA[" + s.Note4 + "]]></note4>");
-                    tw.WriteLine(@"        <note5><![CDATA[" + s.Note5 + "]]></note5>");
-                    tw.WriteLine(@"        <note6><![CDATA[" + s.Note6 + "]]></note6>");
-                    tw.WriteLine(@"        <note7><![CDATA[" + s.Note7 + "]]></note7>");
-                    tw.WriteLine(@"        <note8><![CDATA[" + s.Note8 + "]]></note8>");
-                    tw.WriteLine(@"        <note9><![CDATA[" + s.Note9 + "]]></note9>");
+                    tw.WriteLine(@"        <note1><![CDATA[" + EscapeCData(s.Note1) + "]]></note1>");
+                    tw.WriteLine(@"        <note2><![CDATA[" + EscapeCData(s.Note2) + "]]></note2>");
+                    tw.WriteLine(@"        <note3><![CDATA[" + EscapeCData(s.Note3) + "]]></note3>");
+                    tw.WriteLine(@"        <note4><![CDATA[" + EscapeCData(s.Note4) + "]]></note4>");
+                    tw.WriteLine(@"        <note5><![CDATA[" + EscapeCData(s.Note5) + "]]></note5>");
+                    tw.WriteLine(@"        <note6><![CDATA[" + EscapeCData(s.Note6) + "]]></note6>");
+                    tw.WriteLine(@"        <note7><![CDATA[" + EscapeCData(s.Note7) + "]]></note7>");
+                    tw.WriteLine(@"        <note8><![CDATA[" + EscapeCData(s.Note8) + "]]></note8>");
+                    tw.WriteLine(@"        <note9><![CDATA[" + EscapeCData(s.Note9) + "]]></note9>");
 
                     tw.WriteLine(@"    </setting>");
 
@@ -231,7 +231,7 @@ namespace WhiteboardXE
                     foreach (ColorPalette p in palettesList)
                     {
                         tw.WriteLine(@"           <palette>");
-                        tw.WriteLine(@"               <name><![CDATA[" + p.PaletteName + "]]></name>");
+                        tw.WriteLine(@"               <name><![CDATA[" + EscapeCData(p.PaletteName) + "]]></name>");
                         tw.WriteLine(@"               <number>" + p.PaletteNumber + "</number>");
                         tw.WriteLine(@"               <menuopacity>" + p.MenuOpacity + "</menuopacity>");
                         // ToArgb gives a signed 32-bit value with alpha in the top byte. For
@@ -280,6 +280,16 @@ namespace WhiteboardXE
                 return true;
             }
             return false;
+        }
+
+
+        /// <summary>
+        /// Splits each "]]>" in user text over two CDATA sections, so the text cannot end its own
+        /// section early. InnerText joins the sections again when the file is loaded.
+        /// </summary>
+        private static string EscapeCData(string text)
+        {
+            return text.Replace("]]>", "]]]]><![CDATA[>");
         }
 
 

@@ -14,7 +14,7 @@ namespace WhiteboardXE.Tests
             {
                 board.Stroke(100, 100, 200, 100);
                 Board.Answer(DialogResult.OK, () => board.Key(Keys.Control | Keys.T), "Physics");
-                board.Get<Notebox>("noteBox1").NoteText = "remember";
+                board.Get<Notebox>("noteBox1").NoteText = "remember ]]> this";
                 board.Key(Keys.Control | Keys.D);
                 board.Key(Keys.F3);
                 board.Set("ProjectTime", 5400.0);
@@ -29,7 +29,7 @@ namespace WhiteboardXE.Tests
             {
                 Assert.Equal(Color.Black.ToArgb(), board.Image(0).GetPixel(150, 100).ToArgb());
                 Assert.Equal("Physics", board.Get<TabControl>("WhiteBoardTabControl").TabPages[0].Text);
-                Assert.Equal("remember", board.Get<Notebox>("noteBox1").NoteText);
+                Assert.Equal("remember ]]> this", board.Get<Notebox>("noteBox1").NoteText);
                 Assert.Equal("2", board.Get<Label>("lbCurrentPalette").Text);
                 Assert.Contains("Palette 2   Pen 3", board.Status);
                 Assert.Equal(5400.0, board.Get("ProjectTime"));

@@ -164,8 +164,8 @@ namespace WhiteboardXE
             this.SavePaletteDialog();
 
             // There is no range check here: paletteNumber must be between 0 and PaletteMaximum.
-            // Unlike next/previous, ChangePen is not called.
             this.CurrentPalette = this.ColorPaletteList[paletteNumber];
+            ChangePen(this.SelectedColor.ColorNumber.ToString());
             this.lbCurrentPalette.Text = (this.CurrentPalette.PaletteNumber + 1).ToString();
             this.UpdateVisuals();
             return;

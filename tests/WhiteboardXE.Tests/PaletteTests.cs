@@ -38,6 +38,9 @@ namespace WhiteboardXE.Tests
                 board.Click("toolStripMenuItem11");
                 typeof(Toolbox).GetMethod("btnPreviousPalette_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(toolbox, new object[] { null, null });
                 Assert.Equal((Form1.PaletteMaximum - 1).ToString(), number.Text);
+
+                board.Call("GotoPalette", 2);
+                Assert.Contains(board.Get<XEPenColor>("SelectedColor"), Palette(board).XEColor);
             }
         }
 

@@ -60,12 +60,13 @@ namespace WhiteboardXE
                                 // The eraser paints a dot in the background colour. The dot is
                                 // centred on the cursor: a size of 10 at x = 50 starts at x = 45
                                 // and is 10 wide.
-                                wiSearchWhiteBoardTabControl.FillEllipse(new SolidBrush(BackgroundColorValue), new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(BackgroundColorValue)) wiSearchWhiteBoardTabControl.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
                             }
                             else
                             {
-                                wiSearchWhiteBoardTabControl.FillEllipse(new SolidBrush(SelectedColor.PenColor), new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(SelectedColor.PenColor)) wiSearchWhiteBoardTabControl.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
                             }
+                            wiSearchWhiteBoardTabControl.Dispose();
                         }
                         else if (e.Button == MouseButtons.Left && FillDraw)
                         {
@@ -187,7 +188,7 @@ namespace WhiteboardXE
             if (!timerAnimation.Enabled)
             {
                 SessionUnsaved = true;
-                Graphics.FromImage(WorkingImage);
+                Graphics.FromImage(WorkingImage).Dispose();
                 floodFiller = new QueueLinearFloodFiller(floodFiller);
                 floodFiller.FillColor = SelectedColor.PenColor;
                 floodFiller.Tolerance = new byte[] { FillToleranceR, FillToleranceG, FillToleranceB };
@@ -232,6 +233,7 @@ namespace WhiteboardXE
                 // The board is cleared to the background colour first, so the grid replaces the
                 // old drawing instead of being laid over it.
                 graph.Clear(BackgroundColorValue);
+                graph.Dispose();
                 graph = Graphics.FromImage(WorkingImage);
 
                 Image gridLineImage;
@@ -317,6 +319,7 @@ namespace WhiteboardXE
                     }
                 }
                 gridLineImage.Dispose();
+                graph.Dispose();
                 using (Graphics board = GetCurrentSelectedBoard().CreateGraphics()) board.DrawImageUnscaled(WorkingImage, new Point(0, 0));
             }
             catch

@@ -528,6 +528,7 @@ namespace WhiteboardXE
         {
             if (SelectedPenType == PenTypes.Selector)
             {
+                dragPen.Dispose();
                 dragPen = new Pen(SelectorColor, (int)numericUpDownSelectorSize.Value);
                 dragPen.DashStyle = DashStyle.Custom;
                 dashPattern = new float[] { 5, 2, 5, 2 };
@@ -704,7 +705,7 @@ namespace WhiteboardXE
                                 // The image is copied into a new Bitmap before the stream is
                                 // closed, because an image read from a stream needs that stream to
                                 // stay open for as long as the image is used.
-                                importedImage = new Bitmap((Image)(Bitmap)Image.FromStream(BitmapStream));
+                                using (Bitmap streamImage = (Bitmap)Image.FromStream(BitmapStream)) importedImage = new Bitmap((Image)streamImage);
                             }
                             if (importedImage != null)
                             {

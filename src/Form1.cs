@@ -566,10 +566,10 @@ namespace WhiteboardXE
             // Remove any selection that is active
             this.ReleaseSelection();
 
+            Bitmap cursor = null;
             // The Selector maps to XEColor[8], so every palette must hold at least nine entries.
             try
             {
-                Bitmap cursor;
                 switch (SelectedPenType)
                 {
                     case PenTypes.XE1:
@@ -620,6 +620,7 @@ namespace WhiteboardXE
                 g = Graphics.FromImage(cursor);
                 // Draw the image
                 g.DrawImage(cursor, new Point(0, 0));
+                g.Dispose();
                 if (SelectedPenType == PenTypes.Eraser)
                 {
                     // The eraser hotspot is near the middle of the 64x64 image, at 30,30. Pens use
@@ -630,9 +631,6 @@ namespace WhiteboardXE
                 {
                     this.Cursor = CreateCursor(cursor, 5, 3);
                 }
-                // The cursor is built from an icon handle made from the bitmap, so the bitmap can
-                // be disposed once the cursor exists.
-                cursor.Dispose();
             }
             catch (Exception ex)
             {
@@ -641,6 +639,12 @@ namespace WhiteboardXE
             }
             finally
             {
+                // The cursor is built from an icon handle made from the bitmap, so the bitmap can
+                // be disposed once the cursor exists, or once building it has failed.
+                if (cursor != null)
+                {
+                    cursor.Dispose();
+                }
                 // This runs in finally, so the buttons and labels are refreshed from SelectedColor
                 // even when building the cursor fails.
                 UpdateVisuals();
@@ -820,6 +824,8 @@ namespace WhiteboardXE
                         panel.DrawLine(aPen, PointLinePrevious, PointLineEnd);
                         panel.Dispose();
                         g.DrawLine(aPen, PointLinePrevious, PointLineEnd);
+                        aPen.Dispose();
+                        g.Dispose();
                     }
                     else
                     {

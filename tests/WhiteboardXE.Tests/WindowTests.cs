@@ -45,6 +45,8 @@ namespace WhiteboardXE.Tests
                 board.Key(Keys.F12);
                 Assert.True(timer.Enabled);
                 Assert.Equal(40, timer.Interval);
+                // The test steps the frames itself, so a slow run is not overtaken by real ticks.
+                timer.Interval = 60000;
                 Assert.Equal(0, tabs.SelectedIndex);
                 board.Stroke(100, 100, 200, 100);
                 board.Key(Keys.D4);

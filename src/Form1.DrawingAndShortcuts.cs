@@ -53,20 +53,20 @@ namespace WhiteboardXE
                             }
 
                             MouseDrawing = true;
-                            Graphics wiSearchWhiteBoardTabControl = Graphics.FromImage(WorkingImage);
-                            wiSearchWhiteBoardTabControl.SmoothingMode = SmoothingMode.HighQuality;
+                            Graphics g = Graphics.FromImage(WorkingImage);
+                            g.SmoothingMode = SmoothingMode.HighQuality;
                             if (SelectedPenType == PenTypes.Eraser)
                             {
                                 // The eraser paints a dot in the background colour. The dot is
                                 // centred on the cursor: a size of 10 at x = 50 starts at x = 45
                                 // and is 10 wide.
-                                using (SolidBrush dotBrush = new SolidBrush(BackgroundColorValue)) wiSearchWhiteBoardTabControl.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(BackgroundColorValue)) g.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
                             }
                             else
                             {
-                                using (SolidBrush dotBrush = new SolidBrush(SelectedColor.PenColor)) wiSearchWhiteBoardTabControl.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(SelectedColor.PenColor)) g.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
                             }
-                            wiSearchWhiteBoardTabControl.Dispose();
+                            g.Dispose();
                         }
                         else if (e.Button == MouseButtons.Left && FillDraw)
                         {
@@ -227,7 +227,7 @@ namespace WhiteboardXE
             {
                 SessionUnsaved = true;
                 SetUndoCache();
-                int gridInputAssist = 10;
+                int gridSize = 10;
                 ////Most grids use the 10 pixel image.
                 Graphics graph = Graphics.FromImage(WorkingImage);
                 // The board is cleared to the background colour first, so the grid replaces the
@@ -243,61 +243,61 @@ namespace WhiteboardXE
                     default:
                     // Any value that is not listed falls back to the 10-pixel grid.
                     case GridTypes.PixelGrid10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.PixelGrid10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.PixelGrid10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.PixelGrid20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.PixelGrid20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.PixelGrid20, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.PixelGrid50:
-                        gridInputAssist = 50;
-                        gridLineImage = new Bitmap(Resources.PixelGrid50, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 50;
+                        gridLineImage = new Bitmap(Resources.PixelGrid50, new Size(gridSize, gridSize));
                         break;
                     //Inverted
                     case GridTypes.InvertedPixelGrid10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.InvertedPixelGrid10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.InvertedPixelGrid10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.InvertedPixelGrid20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.InvertedPixelGrid20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.InvertedPixelGrid20, new Size(gridSize, gridSize));
                         break;
                     //Horizontal
                     case GridTypes.HorizontalLines10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.HorizontalLines10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.HorizontalLines10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.HorizontalLines20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.HorizontalLines20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.HorizontalLines20, new Size(gridSize, gridSize));
                         break;
                     //Inverted Horizontal
                     case GridTypes.InvertedHorizontalLines10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.InvertedHorizontalLines10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.InvertedHorizontalLines10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.InvertedHorizontalLines20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.InvertedHorizontalLines20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.InvertedHorizontalLines20, new Size(gridSize, gridSize));
                         break;
                     //Vertical
                     case GridTypes.VerticalLines10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.VerticalLines10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.VerticalLines10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.VerticalLines20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.VerticalLines20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.VerticalLines20, new Size(gridSize, gridSize));
                         break;
                     //Inverted Vertical
                     case GridTypes.InvertedVerticalLines10:
-                        gridInputAssist = 10;
-                        gridLineImage = new Bitmap(Resources.InvertedVerticalLines10, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 10;
+                        gridLineImage = new Bitmap(Resources.InvertedVerticalLines10, new Size(gridSize, gridSize));
                         break;
                     case GridTypes.InvertedVerticalLines20:
-                        gridInputAssist = 20;
-                        gridLineImage = new Bitmap(Resources.InvertedVerticalLines20, new Size(gridInputAssist, gridInputAssist));
+                        gridSize = 20;
+                        gridLineImage = new Bitmap(Resources.InvertedVerticalLines20, new Size(gridSize, gridSize));
                         break;
 
                 }
@@ -305,17 +305,17 @@ namespace WhiteboardXE
                 graph.SmoothingMode = SmoothingMode.AntiAlias;
                 graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-                Graphics PictureBoxQFTabCG = CreateGraphics();
-                PictureBoxQFTabCG.DrawImageUnscaled(gridLineImage, new Point(10, 10));
-                PictureBoxQFTabCG.Dispose();
+                Graphics formGraphics = CreateGraphics();
+                formGraphics.DrawImageUnscaled(gridLineImage, new Point(10, 10));
+                formGraphics.Dispose();
                 // Each count is rounded up by one extra tile so the grid covers the right and
                 // bottom edges. For example, a width of 1005 with 20-pixel tiles gives 1025 / 20 =
                 // 51 columns, which reach 1020.
-                for (int i = 0; i < (CalculatedActualBoardWidth + gridInputAssist) / gridInputAssist; i++)
+                for (int i = 0; i < (CalculatedActualBoardWidth + gridSize) / gridSize; i++)
                 {
-                    for (int j = 0; j < (CalculatedActualBoardHeight + gridInputAssist) / gridInputAssist; j++)
+                    for (int j = 0; j < (CalculatedActualBoardHeight + gridSize) / gridSize; j++)
                     {
-                        graph.DrawImageUnscaled(gridLineImage, new Point(i * gridInputAssist, j * gridInputAssist));
+                        graph.DrawImageUnscaled(gridLineImage, new Point(i * gridSize, j * gridSize));
                     }
                 }
                 gridLineImage.Dispose();

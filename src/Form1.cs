@@ -655,15 +655,15 @@ namespace WhiteboardXE
 
         public static Cursor CreateCursor(Bitmap bmp, int xHotSpot, int yHotSpot)
         {
-            IconInfo tmp = new IconInfo();
-            GetIconInfo(bmp.GetHicon(), ref tmp);
+            IconInfo iconInfo = new IconInfo();
+            GetIconInfo(bmp.GetHicon(), ref iconInfo);
             // The handle from GetHicon carries no chosen hotspot, so the hotspot is set here
             // before the cursor is built.
-            tmp.xHotspot = xHotSpot;
-            tmp.yHotspot = yHotSpot;
+            iconInfo.xHotspot = xHotSpot;
+            iconInfo.yHotspot = yHotSpot;
             // fIcon = false makes the result a cursor, which is what uses the hotspot set above.
-            tmp.fIcon = false;
-            return new Cursor(CreateIconIndirect(ref tmp));
+            iconInfo.fIcon = false;
+            return new Cursor(CreateIconIndirect(ref iconInfo));
         }
 
         private void Form1_Load(object sender, System.EventArgs e)

@@ -45,17 +45,17 @@ namespace WhiteboardXE
             this.eraserToolStripMenuItem = new ToolStripMenuItem();
             this.selectorToolStripMenuItem = new ToolStripMenuItem();
             this.previousPenToolStripMenuItem = new ToolStripMenuItem();
-            this.toolStripMenuItem12 = new ToolStripMenuItem();
+            this.nextPenToolStripMenuItem = new ToolStripMenuItem();
             this.nudgePenSizeUpToolStripMenuItem = new ToolStripMenuItem();
             this.nudgePenSizeDownToolStripMenuItem = new ToolStripMenuItem();
             this.eyedropperToolStripMenuItem = new ToolStripMenuItem();
             this.paletteToolStripMenuItem = new ToolStripMenuItem();
-            this.toolStripMenuItem11 = new ToolStripMenuItem();
-            this.toolStripMenuItem7 = new ToolStripMenuItem();
+            this.previousPaletteToolStripMenuItem = new ToolStripMenuItem();
+            this.nextPaletteToolStripMenuItem = new ToolStripMenuItem();
             this.editToolStripMenuItem = new ToolStripMenuItem();
-            this.undoFillToolStripMenuItem = new ToolStripMenuItem();
+            this.undoToolStripMenuItem = new ToolStripMenuItem();
             this.redoToolStripMenuItem = new ToolStripMenuItem();
-            this.doNothingToolStripMenuItem = new ToolStripMenuItem();
+            this.releaseSelectionToolStripMenuItem = new ToolStripMenuItem();
             this.cutToolStripMenuItem = new ToolStripMenuItem();
             this.copyToolStripMenuItem = new ToolStripMenuItem();
             this.pasteToolStripMenuItem = new ToolStripMenuItem();
@@ -311,12 +311,12 @@ namespace WhiteboardXE
             this.previousPenToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+R";
             this.previousPenToolStripMenuItem.Click += new EventHandler(this.previousPenToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem12
+            // nextPenToolStripMenuItem
             // 
-            this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-            this.toolStripMenuItem12.Text = "Next Pen";
-            this.toolStripMenuItem12.ShortcutKeyDisplayString = "Ctrl+G";
-            this.toolStripMenuItem12.Click += new EventHandler(this.toolStripMenuItem12_Click);
+            this.nextPenToolStripMenuItem.Name = "nextPenToolStripMenuItem";
+            this.nextPenToolStripMenuItem.Text = "Next Pen";
+            this.nextPenToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+G";
+            this.nextPenToolStripMenuItem.Click += new EventHandler(this.nextPenToolStripMenuItem_Click);
             // 
             // nudgePenSizeUpToolStripMenuItem
             // 
@@ -352,41 +352,41 @@ namespace WhiteboardXE
             this.eraserToolStripMenuItem,
             this.selectorToolStripMenuItem,
             this.previousPenToolStripMenuItem,
-            this.toolStripMenuItem12,
+            this.nextPenToolStripMenuItem,
             this.nudgePenSizeUpToolStripMenuItem,
             this.nudgePenSizeDownToolStripMenuItem,
             this.eyedropperToolStripMenuItem});
             this.pensToolStripMenuItem.Name = "pensToolStripMenuItem";
             this.pensToolStripMenuItem.Text = "Pens";
             // 
-            // toolStripMenuItem11
+            // previousPaletteToolStripMenuItem
             // 
-            this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-            this.toolStripMenuItem11.Text = "Previous Palette";
-            this.toolStripMenuItem11.ShortcutKeyDisplayString = "Ctrl+W";
-            this.toolStripMenuItem11.Click += new EventHandler(this.toolStripMenuItem11_Click);
+            this.previousPaletteToolStripMenuItem.Name = "previousPaletteToolStripMenuItem";
+            this.previousPaletteToolStripMenuItem.Text = "Previous Palette";
+            this.previousPaletteToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+W";
+            this.previousPaletteToolStripMenuItem.Click += new EventHandler(this.previousPaletteToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem7
+            // nextPaletteToolStripMenuItem
             // 
-            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-            this.toolStripMenuItem7.Text = "Next Palette";
-            this.toolStripMenuItem7.ShortcutKeyDisplayString = "Ctrl+D";
-            this.toolStripMenuItem7.Click += new EventHandler(this.toolStripMenuItem7_Click);
+            this.nextPaletteToolStripMenuItem.Name = "nextPaletteToolStripMenuItem";
+            this.nextPaletteToolStripMenuItem.Text = "Next Palette";
+            this.nextPaletteToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+D";
+            this.nextPaletteToolStripMenuItem.Click += new EventHandler(this.nextPaletteToolStripMenuItem_Click);
             // 
             // paletteToolStripMenuItem
             // 
             this.paletteToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.toolStripMenuItem11,
-            this.toolStripMenuItem7});
+            this.previousPaletteToolStripMenuItem,
+            this.nextPaletteToolStripMenuItem});
             this.paletteToolStripMenuItem.Name = "paletteToolStripMenuItem";
             this.paletteToolStripMenuItem.Text = "Palette";
             // 
-            // undoFillToolStripMenuItem
+            // undoToolStripMenuItem
             // 
-            this.undoFillToolStripMenuItem.Name = "undoFillToolStripMenuItem";
-            this.undoFillToolStripMenuItem.Text = "Undo";
-            this.undoFillToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+Z";
-            this.undoFillToolStripMenuItem.Click += new EventHandler(this.undoFillToolStripMenuItem_Click);
+            this.undoToolStripMenuItem.Name = "undoToolStripMenuItem";
+            this.undoToolStripMenuItem.Text = "Undo";
+            this.undoToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+Z";
+            this.undoToolStripMenuItem.Click += new EventHandler(this.undoToolStripMenuItem_Click);
             // 
             // redoToolStripMenuItem
             // 
@@ -395,12 +395,12 @@ namespace WhiteboardXE
             this.redoToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+Shift+Z";
             this.redoToolStripMenuItem.Click += new EventHandler(this.redoToolStripMenuItem_Click);
             // 
-            // doNothingToolStripMenuItem
+            // releaseSelectionToolStripMenuItem
             // 
-            this.doNothingToolStripMenuItem.Name = "doNothingToolStripMenuItem";
-            this.doNothingToolStripMenuItem.Text = "Release Selection";
-            this.doNothingToolStripMenuItem.ShortcutKeyDisplayString = "Esc";
-            this.doNothingToolStripMenuItem.Click += new EventHandler(this.doNothingToolStripMenuItem_Click);
+            this.releaseSelectionToolStripMenuItem.Name = "releaseSelectionToolStripMenuItem";
+            this.releaseSelectionToolStripMenuItem.Text = "Release Selection";
+            this.releaseSelectionToolStripMenuItem.ShortcutKeyDisplayString = "Esc";
+            this.releaseSelectionToolStripMenuItem.Click += new EventHandler(this.releaseSelectionToolStripMenuItem_Click);
             // 
             // cutToolStripMenuItem
             // 
@@ -475,9 +475,9 @@ namespace WhiteboardXE
             // editToolStripMenuItem
             // 
             this.editToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-            this.undoFillToolStripMenuItem,
+            this.undoToolStripMenuItem,
             this.redoToolStripMenuItem,
-            this.doNothingToolStripMenuItem,
+            this.releaseSelectionToolStripMenuItem,
             this.cutToolStripMenuItem,
             this.copyToolStripMenuItem,
             this.pasteToolStripMenuItem,
@@ -822,8 +822,8 @@ namespace WhiteboardXE
             this.WhiteBoardTabControl.Dock = DockStyle.Fill;
             this.WhiteBoardTabControl.Name = "WhiteBoardTabControl";
             this.WhiteBoardTabControl.SelectedIndex = 0;
-            this.WhiteBoardTabControl.SelectedIndexChanged += new EventHandler(this.tabControl1_SelectedIndexChanged);
-            this.WhiteBoardTabControl.KeyDown += new KeyEventHandler(this.tabControl1_KeyDown);
+            this.WhiteBoardTabControl.SelectedIndexChanged += new EventHandler(this.WhiteBoardTabControl_SelectedIndexChanged);
+            this.WhiteBoardTabControl.KeyDown += new KeyEventHandler(this.WhiteBoardTabControl_KeyDown);
             // 
             // tabPage1
             // 
@@ -838,10 +838,10 @@ namespace WhiteboardXE
             this.DrawingPanel1.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel1.Dock = DockStyle.Fill;
             this.DrawingPanel1.Name = "DrawingPanel1";
-            this.DrawingPanel1.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel1.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel1.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel1.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel1.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel1.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel1.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel1.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox1
             // 
@@ -850,7 +850,7 @@ namespace WhiteboardXE
             this.noteBox1.Size = new Size(1016, 100);
             this.noteBox1.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox1.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox1.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox1.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage2
             // 
@@ -865,10 +865,10 @@ namespace WhiteboardXE
             this.DrawingPanel2.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel2.Dock = DockStyle.Fill;
             this.DrawingPanel2.Name = "DrawingPanel2";
-            this.DrawingPanel2.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel2.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel2.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel2.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel2.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel2.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel2.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel2.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox2
             // 
@@ -877,7 +877,7 @@ namespace WhiteboardXE
             this.noteBox2.Size = new Size(1016, 100);
             this.noteBox2.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox2.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox2.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox2.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage3
             // 
@@ -892,10 +892,10 @@ namespace WhiteboardXE
             this.DrawingPanel3.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel3.Dock = DockStyle.Fill;
             this.DrawingPanel3.Name = "DrawingPanel3";
-            this.DrawingPanel3.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel3.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel3.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel3.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel3.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel3.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel3.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel3.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox3
             // 
@@ -904,7 +904,7 @@ namespace WhiteboardXE
             this.noteBox3.Size = new Size(1016, 100);
             this.noteBox3.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox3.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox3.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox3.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage4
             // 
@@ -919,10 +919,10 @@ namespace WhiteboardXE
             this.DrawingPanel4.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel4.Dock = DockStyle.Fill;
             this.DrawingPanel4.Name = "DrawingPanel4";
-            this.DrawingPanel4.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel4.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel4.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel4.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel4.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel4.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel4.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel4.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox4
             // 
@@ -931,7 +931,7 @@ namespace WhiteboardXE
             this.noteBox4.Size = new Size(1016, 100);
             this.noteBox4.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox4.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox4.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox4.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage5
             // 
@@ -946,10 +946,10 @@ namespace WhiteboardXE
             this.DrawingPanel5.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel5.Dock = DockStyle.Fill;
             this.DrawingPanel5.Name = "DrawingPanel5";
-            this.DrawingPanel5.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel5.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel5.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel5.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel5.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel5.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel5.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel5.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox5
             // 
@@ -958,7 +958,7 @@ namespace WhiteboardXE
             this.noteBox5.Size = new Size(1016, 100);
             this.noteBox5.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox5.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox5.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox5.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage6
             // 
@@ -973,10 +973,10 @@ namespace WhiteboardXE
             this.DrawingPanel6.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel6.Dock = DockStyle.Fill;
             this.DrawingPanel6.Name = "DrawingPanel6";
-            this.DrawingPanel6.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel6.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel6.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel6.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel6.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel6.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel6.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel6.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox6
             // 
@@ -985,7 +985,7 @@ namespace WhiteboardXE
             this.noteBox6.Size = new Size(1016, 100);
             this.noteBox6.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox6.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox6.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox6.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage7
             // 
@@ -1000,10 +1000,10 @@ namespace WhiteboardXE
             this.DrawingPanel7.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel7.Dock = DockStyle.Fill;
             this.DrawingPanel7.Name = "DrawingPanel7";
-            this.DrawingPanel7.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel7.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel7.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel7.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel7.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel7.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel7.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel7.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox7
             // 
@@ -1012,7 +1012,7 @@ namespace WhiteboardXE
             this.noteBox7.Size = new Size(1016, 100);
             this.noteBox7.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox7.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox7.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox7.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage8
             // 
@@ -1027,10 +1027,10 @@ namespace WhiteboardXE
             this.DrawingPanel8.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel8.Dock = DockStyle.Fill;
             this.DrawingPanel8.Name = "DrawingPanel8";
-            this.DrawingPanel8.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel8.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel8.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel8.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel8.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel8.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel8.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel8.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox8
             // 
@@ -1039,7 +1039,7 @@ namespace WhiteboardXE
             this.noteBox8.Size = new Size(1016, 100);
             this.noteBox8.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox8.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox8.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox8.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // tabPage9
             // 
@@ -1054,10 +1054,10 @@ namespace WhiteboardXE
             this.DrawingPanel9.ContextMenuStrip = this.contextMenuStrip1;
             this.DrawingPanel9.Dock = DockStyle.Fill;
             this.DrawingPanel9.Name = "DrawingPanel9";
-            this.DrawingPanel9.MouseDown += new MouseEventHandler(this.PictureBox_MouseDown);
-            this.DrawingPanel9.MouseMove += new MouseEventHandler(this.PictureBox_MouseMove);
-            this.DrawingPanel9.MouseUp += new MouseEventHandler(this.PictureBox_MouseUp);
-            this.DrawingPanel9.Paint += new PaintEventHandler(this.PictureBox_Paint);
+            this.DrawingPanel9.MouseDown += new MouseEventHandler(this.DrawingPanel_MouseDown);
+            this.DrawingPanel9.MouseMove += new MouseEventHandler(this.DrawingPanel_MouseMove);
+            this.DrawingPanel9.MouseUp += new MouseEventHandler(this.DrawingPanel_MouseUp);
+            this.DrawingPanel9.Paint += new PaintEventHandler(this.DrawingPanel_Paint);
             // 
             // noteBox9
             // 
@@ -1066,7 +1066,7 @@ namespace WhiteboardXE
             this.noteBox9.Size = new Size(1016, 100);
             this.noteBox9.KeyDown += new KeyEventHandler(this.noteBox_KeyDown);
             this.noteBox9.TextChanged += new EventHandler(this.noteBox_TextChanged);
-            this.noteBox9.ContextMenuSelectionClick += new EventHandler(this.noteBox1_ContextMenuSelectionClick);
+            this.noteBox9.ContextMenuSelectionClick += new EventHandler(this.noteBox_ContextMenuSelectionClick);
             // 
             // label1
             // 
@@ -1876,17 +1876,17 @@ namespace WhiteboardXE
         private ToolStripMenuItem eraserToolStripMenuItem;
         private ToolStripMenuItem selectorToolStripMenuItem;
         private ToolStripMenuItem previousPenToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem12;
+        private ToolStripMenuItem nextPenToolStripMenuItem;
         private ToolStripMenuItem nudgePenSizeUpToolStripMenuItem;
         private ToolStripMenuItem nudgePenSizeDownToolStripMenuItem;
         private ToolStripMenuItem eyedropperToolStripMenuItem;
         private ToolStripMenuItem paletteToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem11;
-        private ToolStripMenuItem toolStripMenuItem7;
+        private ToolStripMenuItem previousPaletteToolStripMenuItem;
+        private ToolStripMenuItem nextPaletteToolStripMenuItem;
         private ToolStripMenuItem editToolStripMenuItem;
-        private ToolStripMenuItem undoFillToolStripMenuItem;
+        private ToolStripMenuItem undoToolStripMenuItem;
         private ToolStripMenuItem redoToolStripMenuItem;
-        private ToolStripMenuItem doNothingToolStripMenuItem;
+        private ToolStripMenuItem releaseSelectionToolStripMenuItem;
         private ToolStripMenuItem cutToolStripMenuItem;
         private ToolStripMenuItem copyToolStripMenuItem;
         private ToolStripMenuItem pasteToolStripMenuItem;

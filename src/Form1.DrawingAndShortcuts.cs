@@ -12,7 +12,7 @@ namespace WhiteboardXE
 {
     public partial class Form1 : Form
     {
-        private void PictureBox_MouseDown(object sender, MouseEventArgs e)
+        private void DrawingPanel_MouseDown(object sender, MouseEventArgs e)
         {
             // The eyedropper and an active selection take over the click, so no drawing happens
             // while either is on.
@@ -100,7 +100,7 @@ namespace WhiteboardXE
             }
         }
 
-        private void PictureBox_MouseUp(object sender, MouseEventArgs e)
+        private void DrawingPanel_MouseUp(object sender, MouseEventArgs e)
         {
             if (!MemoryDraw)
             {
@@ -113,7 +113,7 @@ namespace WhiteboardXE
                 // In line mode, the release is passed on as a left-button move to the release
                 // point, so the move handler draws the line to the point where the button was let
                 // go.
-                PictureBox_MouseMove(sender, new MouseEventArgs(MouseButtons.Left, 1, e.X, e.Y, 1));
+                DrawingPanel_MouseMove(sender, new MouseEventArgs(MouseButtons.Left, 1, e.X, e.Y, 1));
             }
             SelectionMouseUp(e);
             UpdateSettingsTab();
@@ -331,7 +331,7 @@ namespace WhiteboardXE
             }
         }
 
-        private void PictureBox_Paint(object sender, PaintEventArgs e)
+        private void DrawingPanel_Paint(object sender, PaintEventArgs e)
         {
             try
             {
@@ -517,7 +517,7 @@ namespace WhiteboardXE
             }
         }
 
-        private void tabControl1_KeyDown(object sender, KeyEventArgs e)
+        private void WhiteBoardTabControl_KeyDown(object sender, KeyEventArgs e)
         {
             // While editing is not free, only Save All, Quit and F12 work.
             if (IsEditingFreeToUse())
@@ -611,7 +611,7 @@ namespace WhiteboardXE
                             return;
                         case Keys.Z:
                             e.Handled = true;
-                            undoFillToolStripMenuItem_Click(this, null);
+                            undoToolStripMenuItem_Click(this, null);
                             return;
                         case Keys.B:
                             e.Handled = true;
@@ -643,7 +643,7 @@ namespace WhiteboardXE
                             return;
                         case Keys.M:
                             e.Handled = true;
-                            noteBox1_ContextMenuSelectionClick(this, null);
+                            noteBox_ContextMenuSelectionClick(this, null);
                             return;
                         case Keys.N:
                             e.Handled = true;
@@ -807,17 +807,17 @@ namespace WhiteboardXE
             SelectPreviousPen();
         }
 
-        private void toolStripMenuItem12_Click(object sender, EventArgs e)
+        private void nextPenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SelectNextPen();
         }
 
-        private void toolStripMenuItem11_Click(object sender, EventArgs e)
+        private void previousPaletteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             btnPreviousPalette_Click(this, null);
         }
 
-        private void toolStripMenuItem7_Click(object sender, EventArgs e)
+        private void nextPaletteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             btnNextPalette_Click(this, null);
         }

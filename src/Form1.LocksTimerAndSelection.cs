@@ -679,7 +679,7 @@ namespace WhiteboardXE
         }
 
         #region Main Menu Strip Methods
-        private void doNothingToolStripMenuItem_Click(object sender, EventArgs e)
+        private void releaseSelectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ReleaseSelection();
         }

@@ -671,7 +671,7 @@ namespace WhiteboardXE
         #endregion
 
         #region Editing tools
-        private void undoFillToolStripMenuItem_Click(object sender, EventArgs e)
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             StepBack(UndoList, RedoList);
         }
@@ -893,7 +893,7 @@ namespace WhiteboardXE
             }
         }
 
-        private void noteBox1_ContextMenuSelectionClick(object sender, EventArgs e)
+        private void noteBox_ContextMenuSelectionClick(object sender, EventArgs e)
         {
             ShowContextMenu();
         }

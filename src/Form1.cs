@@ -706,7 +706,7 @@ namespace WhiteboardXE
             }
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void WhiteBoardTabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // While the animation timer runs, tab changes are ignored and are not recorded in the
             // history.
@@ -756,7 +756,7 @@ namespace WhiteboardXE
             }        
         }
 
-        private void PictureBox_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
+        private void DrawingPanel_MouseMove(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // Animation running - do nothing
             // Selection running - see selection method

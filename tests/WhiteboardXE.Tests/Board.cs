@@ -67,7 +67,7 @@ namespace WhiteboardXE.Tests
 
         public void Key(Keys keys)
         {
-            Call("tabControl1_KeyDown", Get("WhiteBoardTabControl"), new KeyEventArgs(keys));
+            Call("WhiteBoardTabControl_KeyDown", Get("WhiteBoardTabControl"), new KeyEventArgs(keys));
             Application.DoEvents();
         }
 
@@ -105,13 +105,13 @@ namespace WhiteboardXE.Tests
         /// </summary>
         public void Stroke(int x1, int y1, int x2, int y2)
         {
-            Call("PictureBox_MouseMove", Panel, new MouseEventArgs(MouseButtons.None, 0, x1, y1, 0));
-            Call("PictureBox_MouseDown", Panel, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            Call("DrawingPanel_MouseMove", Panel, new MouseEventArgs(MouseButtons.None, 0, x1, y1, 0));
+            Call("DrawingPanel_MouseDown", Panel, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             for (int i = 1; i <= 10; i++)
             {
-                Call("PictureBox_MouseMove", Panel, new MouseEventArgs(MouseButtons.Left, 0, x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10, 0));
+                Call("DrawingPanel_MouseMove", Panel, new MouseEventArgs(MouseButtons.Left, 0, x1 + (x2 - x1) * i / 10, y1 + (y2 - y1) * i / 10, 0));
             }
-            Call("PictureBox_MouseUp", Panel, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+            Call("DrawingPanel_MouseUp", Panel, new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
             Application.DoEvents();
         }
 

@@ -25,7 +25,7 @@ namespace WhiteboardXE.Tests
                 Assert.Equal("2", number.Text);
                 Assert.Equal(Color.Black.ToArgb(), board.Get<Panel>("pnlColor1").BackColor.ToArgb());
                 Assert.Equal(Color.DimGray.ToArgb(), board.Get<Panel>("pnlColor2").BackColor.ToArgb());
-                board.Click("toolStripMenuItem7");
+                board.Click("nextPaletteToolStripMenuItem");
                 board.Call("btnNextPalette_Click", null, null);
                 typeof(Toolbox).GetMethod("btnNextPalette_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(toolbox, new object[] { null, null });
                 Assert.Equal("5", number.Text);
@@ -35,7 +35,7 @@ namespace WhiteboardXE.Tests
                 }
                 Assert.Equal((Form1.PaletteMaximum + 1).ToString(), number.Text);
 
-                board.Click("toolStripMenuItem11");
+                board.Click("previousPaletteToolStripMenuItem");
                 typeof(Toolbox).GetMethod("btnPreviousPalette_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(toolbox, new object[] { null, null });
                 Assert.Equal((Form1.PaletteMaximum - 1).ToString(), number.Text);
 
@@ -123,7 +123,7 @@ namespace WhiteboardXE.Tests
             {
                 board.Call("btnPenSelector_Click", board.Get<PictureBox>("btnPenSelector3"), null);
                 Assert.Contains("Pen 3", board.Status);
-                board.Click("toolStripMenuItem12");
+                board.Click("nextPenToolStripMenuItem");
                 Assert.Contains("Pen 4", board.Status);
                 board.Click("previousPenToolStripMenuItem");
                 board.Click("previousPenToolStripMenuItem");
@@ -143,7 +143,7 @@ namespace WhiteboardXE.Tests
                 board.Key(Keys.F1);
                 board.Key(Keys.Control | Keys.A);
                 Assert.Contains("EYEDROPPER", board.Status);
-                board.Call("PictureBox_MouseDown", board.Panel, new MouseEventArgs(MouseButtons.Left, 1, 150, 100, 0));
+                board.Call("DrawingPanel_MouseDown", board.Panel, new MouseEventArgs(MouseButtons.Left, 1, 150, 100, 0));
                 Assert.Equal(Color.Red.ToArgb(), Palette(board).XEColor[0].PenColor.ToArgb());
                 Assert.False((bool)board.Get("EyedropperEnabled"));
             }

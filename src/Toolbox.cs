@@ -224,7 +224,7 @@ namespace WhiteboardXE
             this.btnEraser.TabStop = false;
             this.btnEraser.Tag = "7";
             this.toolTip1.SetToolTip(this.btnEraser, "F8");
-            this.btnEraser.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnEraser.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector7
             // 
@@ -238,7 +238,7 @@ namespace WhiteboardXE
             this.btnPenSelector7.TabStop = false;
             this.btnPenSelector7.Tag = "6";
             this.toolTip1.SetToolTip(this.btnPenSelector7, "F7");
-            this.btnPenSelector7.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector7.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector6
             // 
@@ -252,7 +252,7 @@ namespace WhiteboardXE
             this.btnPenSelector6.TabStop = false;
             this.btnPenSelector6.Tag = "5";
             this.toolTip1.SetToolTip(this.btnPenSelector6, "F6");
-            this.btnPenSelector6.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector6.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector5
             // 
@@ -266,7 +266,7 @@ namespace WhiteboardXE
             this.btnPenSelector5.TabStop = false;
             this.btnPenSelector5.Tag = "4";
             this.toolTip1.SetToolTip(this.btnPenSelector5, "F5");
-            this.btnPenSelector5.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector5.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector4
             // 
@@ -280,7 +280,7 @@ namespace WhiteboardXE
             this.btnPenSelector4.TabStop = false;
             this.btnPenSelector4.Tag = "3";
             this.toolTip1.SetToolTip(this.btnPenSelector4, "F4");
-            this.btnPenSelector4.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector4.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector3
             // 
@@ -294,7 +294,7 @@ namespace WhiteboardXE
             this.btnPenSelector3.TabStop = false;
             this.btnPenSelector3.Tag = "2";
             this.toolTip1.SetToolTip(this.btnPenSelector3, "F3");
-            this.btnPenSelector3.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector3.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector2
             // 
@@ -308,7 +308,7 @@ namespace WhiteboardXE
             this.btnPenSelector2.TabStop = false;
             this.btnPenSelector2.Tag = "1";
             this.toolTip1.SetToolTip(this.btnPenSelector2, "F2");
-            this.btnPenSelector2.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector2.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // btnPenSelector1
             // 
@@ -322,7 +322,7 @@ namespace WhiteboardXE
             this.btnPenSelector1.TabStop = false;
             this.btnPenSelector1.Tag = "0";
             this.toolTip1.SetToolTip(this.btnPenSelector1, "F1");
-            this.btnPenSelector1.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnPenSelector1.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // pnlColor1
             // 
@@ -333,7 +333,7 @@ namespace WhiteboardXE
             this.pnlColor1.Size = new System.Drawing.Size(10, 23);
             this.pnlColor1.TabIndex = 82;
             this.pnlColor1.Tag = "0";
-            this.pnlColor1.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor1.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor2
             // 
@@ -344,7 +344,7 @@ namespace WhiteboardXE
             this.pnlColor2.Size = new System.Drawing.Size(10, 23);
             this.pnlColor2.TabIndex = 83;
             this.pnlColor2.Tag = "1";
-            this.pnlColor2.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor2.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor3
             // 
@@ -355,7 +355,7 @@ namespace WhiteboardXE
             this.pnlColor3.Size = new System.Drawing.Size(10, 23);
             this.pnlColor3.TabIndex = 87;
             this.pnlColor3.Tag = "2";
-            this.pnlColor3.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor3.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor4
             // 
@@ -366,7 +366,7 @@ namespace WhiteboardXE
             this.pnlColor4.Size = new System.Drawing.Size(10, 23);
             this.pnlColor4.TabIndex = 88;
             this.pnlColor4.Tag = "3";
-            this.pnlColor4.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor4.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor7
             // 
@@ -377,7 +377,7 @@ namespace WhiteboardXE
             this.pnlColor7.Size = new System.Drawing.Size(10, 23);
             this.pnlColor7.TabIndex = 86;
             this.pnlColor7.Tag = "6";
-            this.pnlColor7.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor7.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor5
             // 
@@ -388,7 +388,7 @@ namespace WhiteboardXE
             this.pnlColor5.Size = new System.Drawing.Size(10, 23);
             this.pnlColor5.TabIndex = 84;
             this.pnlColor5.Tag = "4";
-            this.pnlColor5.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor5.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // pnlColor6
             // 
@@ -399,7 +399,7 @@ namespace WhiteboardXE
             this.pnlColor6.Size = new System.Drawing.Size(10, 23);
             this.pnlColor6.TabIndex = 85;
             this.pnlColor6.Tag = "5";
-            this.pnlColor6.Click += new System.EventHandler(this.btnPenSelectorPanel1_Click);
+            this.pnlColor6.Click += new System.EventHandler(this.pnlColor_Click);
             // 
             // btnSelectionTool
             // 
@@ -413,7 +413,7 @@ namespace WhiteboardXE
             this.btnSelectionTool.TabStop = false;
             this.btnSelectionTool.Tag = "8";
             this.toolTip1.SetToolTip(this.btnSelectionTool, "F9");
-            this.btnSelectionTool.Click += new System.EventHandler(this.btnPenSelector1_Click);
+            this.btnSelectionTool.Click += new System.EventHandler(this.btnPenSelector_Click);
             // 
             // Toolbox
             // 
@@ -547,7 +547,7 @@ namespace WhiteboardXE
         /// <summary>
         /// This is shared by all nine tool buttons. Only the sender's Tag tells them apart.
         /// </summary>
-        void btnPenSelector1_Click(object sender, EventArgs e)
+        void btnPenSelector_Click(object sender, EventArgs e)
         {
             // Every PictureBox here, including the eraser and the selection tool, is routed to
             // this one handler, so its Tag must hold the tool number as a string: "0" to "6" for
@@ -557,7 +557,7 @@ namespace WhiteboardXE
             this.ColorNumberSelection = ((PictureBox)sender).Tag.ToString();
             this.OnPenSelectionChanged();
         }
-        void btnPenSelectorPanel1_Click(object sender, EventArgs e)
+        void pnlColor_Click(object sender, EventArgs e)
         {
             // Each colour strip shares the Tag of the pen button beside it, so clicking the strip
             // selects the same pen as clicking the button.

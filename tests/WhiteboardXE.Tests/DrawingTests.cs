@@ -52,7 +52,7 @@ namespace WhiteboardXE.Tests
                 Toolbox toolbox = board.Get<Toolbox>("toolbox");
                 PictureBox penButton = new PictureBox();
                 penButton.Tag = "4";
-                typeof(Toolbox).GetMethod("btnPenSelector1_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(toolbox, new object[] { penButton, null });
+                typeof(Toolbox).GetMethod("btnPenSelector_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(toolbox, new object[] { penButton, null });
                 Assert.Contains("Pen 5", board.Status);
 
                 board.Click("eraserToolStripMenuItem");

@@ -60,11 +60,11 @@ namespace WhiteboardXE
                                 // The eraser paints a dot in the background colour. The dot is
                                 // centred on the cursor: a size of 10 at x = 50 starts at x = 45
                                 // and is 10 wide.
-                                using (SolidBrush dotBrush = new SolidBrush(BackgroundColorValue)) g.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(BackgroundColorValue)) g.FillEllipse(dotBrush, new Rectangle(e.X - SelectedColor.PenSize / 2, e.Y - SelectedColor.PenSize / 2, SelectedColor.PenSize, SelectedColor.PenSize));
                             }
                             else
                             {
-                                using (SolidBrush dotBrush = new SolidBrush(SelectedColor.PenColor)) g.FillEllipse(dotBrush, new Rectangle(Convert.ToInt32(e.X - SelectedColor.PenSize / 2), Convert.ToInt32(e.Y - SelectedColor.PenSize / 2), Convert.ToInt32(SelectedColor.PenSize), Convert.ToInt32(SelectedColor.PenSize)));
+                                using (SolidBrush dotBrush = new SolidBrush(SelectedColor.PenColor)) g.FillEllipse(dotBrush, new Rectangle(e.X - SelectedColor.PenSize / 2, e.Y - SelectedColor.PenSize / 2, SelectedColor.PenSize, SelectedColor.PenSize));
                             }
                             g.Dispose();
                         }
@@ -188,7 +188,6 @@ namespace WhiteboardXE
             if (!timerAnimation.Enabled)
             {
                 SessionUnsaved = true;
-                Graphics.FromImage(WorkingImage).Dispose();
                 floodFiller = new QueueLinearFloodFiller(floodFiller);
                 floodFiller.FillColor = SelectedColor.PenColor;
                 floodFiller.Tolerance = new byte[] { FillToleranceR, FillToleranceG, FillToleranceB };

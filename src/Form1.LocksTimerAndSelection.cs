@@ -664,8 +664,7 @@ namespace WhiteboardXE
             int width = target.X - origin.X;
             int height = target.Y - origin.Y;
 
-            Rectangle DragRect = new Rectangle(origin, new Size(width, height));
-            return DragRect;
+            return new Rectangle(origin, new Size(width, height));
         }
         #endregion
 
@@ -705,7 +704,7 @@ namespace WhiteboardXE
                                 // The image is copied into a new Bitmap before the stream is
                                 // closed, because an image read from a stream needs that stream to
                                 // stay open for as long as the image is used.
-                                using (Bitmap streamImage = (Bitmap)Image.FromStream(BitmapStream)) importedImage = new Bitmap((Image)streamImage);
+                                using (Bitmap streamImage = (Bitmap)Image.FromStream(BitmapStream)) importedImage = new Bitmap(streamImage);
                             }
                             if (importedImage != null)
                             {
@@ -719,7 +718,7 @@ namespace WhiteboardXE
                                 SaveSingleImage(WhiteBoardTabControl.SelectedIndex);
                                 // A copy goes to the clipboard, not the board's own bitmap, so
                                 // later edits to the board don't change what is on the clipboard.
-                                Clipboard.SetImage(new Bitmap((Image)ImageCollection[WhiteBoardTabControl.SelectedIndex]));
+                                Clipboard.SetImage(new Bitmap(ImageCollection[WhiteBoardTabControl.SelectedIndex]));
                                 SessionUnsaved = true;
                                 UpdateSettingsTab();
                                 SetFormCaption();

@@ -455,7 +455,7 @@ namespace WhiteboardXE
             // A fresh palette is filled field by field so the copy does not share XEColor entries
             // with CurrentPalette. Later edits to the current palette therefore leave the copy
             // unchanged. Only entries 0-7 are copied.
-            this.CopyPalette = new ColorPalette((byte)0);
+            this.CopyPalette = new ColorPalette(0);
             this.CopyPalette.XEColor[0].PenSize = this.CurrentPalette.XEColor[0].PenSize;
             this.CopyPalette.XEColor[1].PenSize = this.CurrentPalette.XEColor[1].PenSize;
             this.CopyPalette.XEColor[2].PenSize = this.CurrentPalette.XEColor[2].PenSize;
@@ -492,8 +492,7 @@ namespace WhiteboardXE
 
         private void WriteCurrentPaletteBackToPaletteList()
         {
-            // Paranetheses needed to avoid reference coping from CurrentPalette
-            this.ColorPaletteList[(int)this.CurrentPalette.PaletteNumber] = this.CurrentPalette;
+            this.ColorPaletteList[this.CurrentPalette.PaletteNumber] = this.CurrentPalette;
             return;
         }
 
@@ -615,9 +614,7 @@ namespace WhiteboardXE
                         break;
                 }
 
-                Graphics g;
-
-                g = Graphics.FromImage(cursor);
+                Graphics g = Graphics.FromImage(cursor);
                 // Draw the image
                 g.DrawImage(cursor, new Point(0, 0));
                 g.Dispose();

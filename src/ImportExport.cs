@@ -441,7 +441,7 @@ namespace WhiteboardXE
                             break;
                     }
 
-                    s.SelectedPalette = (setting_node["palette"].InnerText);
+                    s.SelectedPalette = setting_node["palette"].InnerText;
 
                     s.TabName1 = setting_node["tab1"].InnerText;
                     s.TabName2 = setting_node["tab2"].InnerText;

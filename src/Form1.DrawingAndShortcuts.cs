@@ -132,15 +132,15 @@ namespace WhiteboardXE
 
             // Colour numbers 0 to 6 are pens and are shown counting from 1, so number 2 shows as
             // "Pen 3". Number 7 is the eraser and 8 is the selector.
-            if (SelectedColor.ColorNumber < 7)
+            if (SelectedColor.ColorNumber < (int)PenTypes.Eraser)
             {
                 WhiteBoardTabControl.TabPages[9].Text += CurrentPalette.PaletteName + "   Pen " + (SelectedColor.ColorNumber + 1).ToString() + "   Size " + SelectedColor.PenSize.ToString();
             }
-            else if (SelectedColor.ColorNumber == 7)
+            else if (SelectedColor.ColorNumber == (int)PenTypes.Eraser)
             {
                 WhiteBoardTabControl.TabPages[9].Text += CurrentPalette.PaletteName + "   Eraser   Size " + SelectedColor.PenSize.ToString();
             }
-            else if (SelectedColor.ColorNumber == 8)
+            else if (SelectedColor.ColorNumber == (int)PenTypes.Selector)
             {
                 WhiteBoardTabControl.TabPages[9].Text += CurrentPalette.PaletteName + "   Selector";
             }
@@ -825,7 +825,7 @@ namespace WhiteboardXE
         {
             // Next pen stops at colour number 6, the last pen, so it never moves on to the eraser
             // or the selector.
-            if (SelectedColor.ColorNumber < 6)
+            if (SelectedColor.ColorNumber < (int)PenTypes.XE7)
             {
                 ChangePen((SelectedColor.ColorNumber + 1).ToString());
             }

@@ -627,7 +627,7 @@ namespace WhiteboardXE
             Point origin = new Point(0, 0);
             Point target = new Point(0, 0);
 
-            // 2.) Determine quadrant for rendering the selection box, by comparing the origin pt with the current mouse position pt.
+            // Determine quadrant for rendering the selection box, by comparing the origin pt with the current mouse position pt.
             if (a.X < b.X)
             {
                 // Quadrant.BottomRight, Quadrant.TopRight.
@@ -660,7 +660,7 @@ namespace WhiteboardXE
                     target = a;
                 }
             }
-            // 3.) Calculate the width and the height deltas.
+            // Calculate the width and the height deltas.
             int width = target.X - origin.X;
             int height = target.Y - origin.Y;
 
@@ -773,7 +773,7 @@ namespace WhiteboardXE
             AutomaticToolboxColorization = cbColorizeToolbox.Checked;
         }
 
-        #region Shortcuts
+        #region Grid Types
         public enum GridTypes
         {
             PixelGrid10,
@@ -792,7 +792,7 @@ namespace WhiteboardXE
         }
         #endregion
 
-        #region Save Cursor Method
+        #region Cursor Icon Info
         public struct IconInfo
         {
             public bool fIcon;
